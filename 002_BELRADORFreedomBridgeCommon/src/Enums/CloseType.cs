@@ -1,0 +1,12 @@
+namespace BELRADOR.FreedomBridge.Common.Enums
+{
+    /// <summary>
+    /// Values are implicit from zero, so inserting a member shifts the later ones.
+    /// </summary>
+    public enum CloseType
+    {
+        StopLoss,
+        TakeProfit,
+        StopOut
+    }
+}

@@ -1,0 +1,10 @@
+namespace BELRADOR.FreedomBridge.Common.Enums
+{
+    public enum TradeUpdateMode
+    {
+        Normal,
+        Activate,
+        Close,
+        Delete
+    }
+}

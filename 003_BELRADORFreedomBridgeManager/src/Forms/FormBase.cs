@@ -1,0 +1,24 @@
+using System;
+using System.Windows.Forms;
+
+namespace BELRADOR.FreedomBridge.Manager.Forms
+{
+	public class FormBase : Form
+	{
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
+			if (ApplicationController.Instance.IsDemoReadOnly)
+			{
+				// Appended after the base load so every derived window's title shows the demo
+				// marker.
+				Text += " [DEMO - READ ONLY !!!]";
+			}
+		}
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+        }
+	}
+}
