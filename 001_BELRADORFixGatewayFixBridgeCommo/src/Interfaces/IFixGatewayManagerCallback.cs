@@ -1,6 +1,7 @@
 using System.ServiceModel;
 using BELRADOR.FixGateway.FixBridge.Common.Enums;
 using BELRADOR.FixGateway.FixBridge.Common.Objects;
+using LPMonitoringSMTPSettings = BELRADOR.FreedomBridge.Common.Objects.LPMonitoringSMTPSettings;
 
 namespace BELRADOR.FixGateway.FixBridge.Common.Interfaces
 {

@@ -3,6 +3,9 @@ using System.ServiceModel;
 using BELRADOR.FixGateway.FixBridge.Common.Enums;
 using BELRADOR.FixGateway.FixBridge.Common.Objects;
 using TradeHistory = BELRADOR.FixGateway.FixBridge.Common.Objects.TradeHistory;
+using FixLog = BELRADOR.FreedomBridge.Common.Objects.FixLog;
+using RiskManagementLog = BELRADOR.FreedomBridge.Common.Objects.RiskManagementLog;
+using LPMonitoringSMTPSettings = BELRADOR.FreedomBridge.Common.Objects.LPMonitoringSMTPSettings;
 
 namespace BELRADOR.FixGateway.FixBridge.Common.Interfaces
 {

@@ -16,6 +16,12 @@ namespace BELRADOR.FreedomBridge.Common.Enums
         Block = 1,
 
         [Display(Name = "BbooksControlActionType_SendToLP", ResourceType = typeof(EnumResources))]
-        SendToLP = 2
+        SendToLP = 2,
+
+        [Display(Name = "BbooksControlActionType_None", ResourceType = typeof(EnumResources))]
+        None = 3,
+
+        [Display(Name = "BbooksControlActionType_RouteTo", ResourceType = typeof(EnumResources))]
+        RouteTo = 4
     }
 }

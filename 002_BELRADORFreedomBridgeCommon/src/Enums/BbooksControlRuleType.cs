@@ -20,5 +20,11 @@ namespace BELRADOR.FreedomBridge.Common.Enums
 
         [Display(Name = "BbooksControlRuleType_SymbolViolatility", ResourceType = typeof(EnumResources))]
         SymbolViolatility = 3,
+
+        [Display(Name = "BbooksControlRuleType_TradingDisabledTimePeriod", ResourceType = typeof(EnumResources))]
+        TradingDisabledTimePeriod = 4,
+
+        [Display(Name = "BbooksControlRuleType_Delay", ResourceType = typeof(EnumResources))]
+        Delay = 5
     }
 }

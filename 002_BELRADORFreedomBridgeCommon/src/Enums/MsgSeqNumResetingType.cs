@@ -15,6 +15,12 @@ namespace BELRADOR.FreedomBridge.Common.Enums
         Daily = 1,
 
         [Display(Name = "MsgSeqNumResetingType_Weekly", ResourceType = typeof(EnumResources))]
-        Weekly = 2
+        Weekly = 2,
+
+        [Display(Name = "MsgSeqNumResetingType_Date", ResourceType = typeof(EnumResources))]
+        Date = 3,
+
+        [Display(Name = "MsgSeqNumResetingType_Day", ResourceType = typeof(EnumResources))]
+        Day = 4
     }
 }

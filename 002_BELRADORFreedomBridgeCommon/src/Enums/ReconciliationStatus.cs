@@ -15,6 +15,12 @@ namespace BELRADOR.FreedomBridge.Common.Enums
         Rejected,
 
         [Display(Name = "ReconciliationStatus_NotConnected", ResourceType = typeof(EnumResources))]
-        NotConnected
+        NotConnected,
+
+        [Display(Name = "ReconciliationStatus_OK", ResourceType = typeof(EnumResources))]
+        OK,
+
+        [Display(Name = "ReconciliationStatus_MatchingOrder", ResourceType = typeof(EnumResources))]
+        MatchingOrder
     }
 }

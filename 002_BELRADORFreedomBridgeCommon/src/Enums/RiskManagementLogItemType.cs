@@ -12,6 +12,9 @@ namespace BELRADOR.FreedomBridge.Common.Enums
         BBooksControl = 0,
 
         [Display(Name = "RiskManagementLogItemType_OrdersControl", ResourceType = typeof(EnumResources))]
-        OrdersControl = 1
+        OrdersControl = 1,
+
+        [Display(Name = "RiskManagementLogItemType_Order", ResourceType = typeof(EnumResources))]
+        Order = 2
     }
 }

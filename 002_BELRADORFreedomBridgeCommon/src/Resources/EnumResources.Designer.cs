@@ -111,6 +111,15 @@ namespace BELRADOR.FreedomBridge.Common.Resources {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to None.
+        /// </summary>
+        public static string BbooksControlActionType_None {
+            get {
+                return ResourceManager.GetString("BbooksControlActionType_None", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Process.
         /// </summary>
         public static string BbooksControlActionType_Process {
@@ -120,11 +129,29 @@ namespace BELRADOR.FreedomBridge.Common.Resources {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Route to.
+        /// </summary>
+        public static string BbooksControlActionType_RouteTo {
+            get {
+                return ResourceManager.GetString("BbooksControlActionType_RouteTo", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Send to LP.
         /// </summary>
         public static string BbooksControlActionType_SendToLP {
             get {
                 return ResourceManager.GetString("BbooksControlActionType_SendToLP", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Delay.
+        /// </summary>
+        public static string BbooksControlRuleType_Delay {
+            get {
+                return ResourceManager.GetString("BbooksControlRuleType_Delay", resourceCulture);
             }
         }
         
@@ -161,6 +188,15 @@ namespace BELRADOR.FreedomBridge.Common.Resources {
         public static string BbooksControlRuleType_TotalPositionsSize {
             get {
                 return ResourceManager.GetString("BbooksControlRuleType_TotalPositionsSize", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Trading disabled time period.
+        /// </summary>
+        public static string BbooksControlRuleType_TradingDisabledTimePeriod {
+            get {
+                return ResourceManager.GetString("BbooksControlRuleType_TradingDisabledTimePeriod", resourceCulture);
             }
         }
         
@@ -489,6 +525,24 @@ namespace BELRADOR.FreedomBridge.Common.Resources {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Date.
+        /// </summary>
+        public static string MsgSeqNumResetingType_Date {
+            get {
+                return ResourceManager.GetString("MsgSeqNumResetingType_Date", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Day.
+        /// </summary>
+        public static string MsgSeqNumResetingType_Day {
+            get {
+                return ResourceManager.GetString("MsgSeqNumResetingType_Day", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to None.
         /// </summary>
         public static string MsgSeqNumResetingType_None {
@@ -588,11 +642,29 @@ namespace BELRADOR.FreedomBridge.Common.Resources {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Matching order.
+        /// </summary>
+        public static string ReconciliationStatus_MatchingOrder {
+            get {
+                return ResourceManager.GetString("ReconciliationStatus_MatchingOrder", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Not Connected.
         /// </summary>
         public static string ReconciliationStatus_NotConnected {
             get {
                 return ResourceManager.GetString("ReconciliationStatus_NotConnected", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to OK.
+        /// </summary>
+        public static string ReconciliationStatus_OK {
+            get {
+                return ResourceManager.GetString("ReconciliationStatus_OK", resourceCulture);
             }
         }
         
@@ -647,6 +719,15 @@ namespace BELRADOR.FreedomBridge.Common.Resources {
         public static string RiskManagementLogItemType_BBooksControl {
             get {
                 return ResourceManager.GetString("RiskManagementLogItemType_BBooksControl", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Order.
+        /// </summary>
+        public static string RiskManagementLogItemType_Order {
+            get {
+                return ResourceManager.GetString("RiskManagementLogItemType_Order", resourceCulture);
             }
         }
         
