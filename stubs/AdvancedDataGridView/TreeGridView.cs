@@ -64,7 +64,10 @@ namespace AdvancedDataGridView
             }
 
             bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
-            e.PaintBackground(e.ClipBounds, selected);
+            using (var background = new SolidBrush(selected ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor))
+            {
+                e.Graphics.FillRectangle(background, e.CellBounds);
+            }
 
             var bounds = e.CellBounds;
             int x = bounds.X + (node.Level - 1) * Indent;

@@ -18,6 +18,8 @@ namespace BELRADOR.FreedomBridge.UI.Common.Controls
         public ExportButton()
         {
             _menu.Items.AddRange(new ToolStripItem[] { _htmlItem, _xmlItem });
+            // The formats drop down on a click and are also the button's context menu.
+            ContextMenuStrip = _menu;
             _htmlItem.Click += (s, e) => Raise(ExportToHtmlClicked);
             _xmlItem.Click += (s, e) => Raise(ExportToXmlClicked);
         }

@@ -17,6 +17,8 @@ namespace BELRADOR.FreedomBridge.UI.Common.Controls
         public ImportButton()
         {
             _menu.Items.Add(_xmlItem);
+            // The formats drop down on a click and are also the button's context menu.
+            ContextMenuStrip = _menu;
             _xmlItem.Click += (s, e) =>
             {
                 if (ImportFromXmlClicked != null)

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace BELRADOR.FreedomBridge.UI.Common.Forms
@@ -49,15 +50,18 @@ namespace BELRADOR.FreedomBridge.UI.Common.Forms
         /// </summary>
         protected void AddField(string caption, Control field)
         {
-            foreach (Control control in _layout.Controls)
+            _layout.SuspendLayout();
+            _layout.RowCount++;
+            // From the bottom up, so that no two controls ever share a cell.
+            foreach (var control in _layout.Controls.Cast<Control>().OrderByDescending(c => _layout.GetRow(c)).ToList())
             {
                 _layout.SetRow(control, _layout.GetRow(control) + 1);
             }
 
-            _layout.RowCount++;
             field.Anchor = AnchorStyles.Left | AnchorStyles.Right;
             _layout.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left }, 0, 0);
             _layout.Controls.Add(field, 1, 0);
+            _layout.ResumeLayout();
         }
 
         /// <summary>

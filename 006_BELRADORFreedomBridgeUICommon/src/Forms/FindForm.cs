@@ -116,15 +116,15 @@ namespace BELRADOR.FreedomBridge.UI.Common.Forms
             _gbDirection.TabStop = false;
             _gbDirection.Text = "Direction";
 
-            _rbUp.AutoSize = true;
             _rbUp.Location = new Point(10, 18);
             _rbUp.Name = "_rbUp";
+            _rbUp.Size = new Size(50, 20);
             _rbUp.Text = "Up";
 
-            _rbDown.AutoSize = true;
             _rbDown.Checked = true;
             _rbDown.Location = new Point(70, 18);
             _rbDown.Name = "_rbDown";
+            _rbDown.Size = new Size(60, 20);
             _rbDown.Text = "Down";
 
             _btnFindNext.Location = new Point(292, 10);

@@ -39,26 +39,32 @@ namespace BELRADOR.FreedomBridge.UI.Common.Forms
         {
             public MessageForm(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
             {
-                var layout = new TableLayoutPanel { AutoSize = true, ColumnCount = 2, RowCount = 2, Dock = DockStyle.Fill };
-                var buttonsPanel = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.RightToLeft, Anchor = AnchorStyles.Right, Margin = new Padding(0, 12, 0, 0) };
-                var label = new Label { AutoSize = true, MaximumSize = new Size(400, 0), Text = text, Anchor = AnchorStyles.Left, Margin = new Padding(8, 8, 8, 8), Name = "_lbText" };
+                const int margin = 12;
                 var image = GetIcon(icon);
+                int textLeft = margin;
 
                 if (image != null)
                 {
-                    layout.Controls.Add(new PictureBox { Image = image.ToBitmap(), Size = new Size(32, 32), Margin = new Padding(0, 4, 8, 0) }, 0, 0);
+                    Controls.Add(new PictureBox { Image = image.ToBitmap(), Location = new Point(margin, margin), Size = new Size(32, 32) });
+                    textLeft += 32 + margin;
                 }
 
-                layout.Controls.Add(label, 1, 0);
-                layout.Controls.Add(buttonsPanel, 0, 1);
-                layout.SetColumnSpan(buttonsPanel, 2);
+                // The text wraps at 400 pixels and is at least as tall as the icon.
+                var textSize = TextRenderer.MeasureText(text, Font, new Size(400, 0), TextFormatFlags.WordBreak);
+                var label = new Label { Name = "_lbText", Text = text, Location = new Point(textLeft, margin), Size = new Size(textSize.Width + 4, Math.Max(textSize.Height, 32)), TextAlign = ContentAlignment.MiddleLeft };
+                Controls.Add(label);
 
-                // The buttons flow right to left, so the last one is added first.
                 var results = GetResults(buttons);
-                for (int i = results.Length - 1; i >= 0; i--)
+                int buttonsWidth = results.Length * 81 - 6;
+                int width = Math.Max(label.Right, buttonsWidth + margin) + margin;
+                int top = label.Bottom + margin;
+
+                // The buttons sit in a row at the bottom right, in the order of MessageBox.
+                for (int i = 0; i < results.Length; i++)
                 {
-                    var button = new Button { DialogResult = results[i], Text = GetText(results[i]), Name = "_btn" + results[i] };
-                    buttonsPanel.Controls.Add(button);
+                    var button = new Button { DialogResult = results[i], Text = GetText(results[i]), Name = "_btn" + results[i], Size = new Size(75, 23) };
+                    button.Location = new Point(width - margin - buttonsWidth + i * 81, top);
+                    Controls.Add(button);
 
                     if (i == 0)
                     {
@@ -71,16 +77,13 @@ namespace BELRADOR.FreedomBridge.UI.Common.Forms
                     }
                 }
 
-                Controls.Add(layout);
-                AutoSize = true;
-                AutoSizeMode = AutoSizeMode.GrowAndShrink;
                 FormBorderStyle = FormBorderStyle.FixedDialog;
                 MaximizeBox = false;
                 MinimizeBox = false;
-                Padding = new Padding(12);
                 ShowInTaskbar = false;
                 StartPosition = FormStartPosition.CenterParent;
                 Text = caption;
+                ClientSize = new Size(width, top + 23 + margin);
             }
 
             private static DialogResult[] GetResults(MessageBoxButtons buttons)

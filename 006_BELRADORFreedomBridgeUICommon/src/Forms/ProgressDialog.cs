@@ -99,7 +99,6 @@ namespace BELRADOR.FreedomBridge.UI.Common.Forms
             _progressBar.Style = ProgressBarStyle.Marquee;
             _progressBar.TabIndex = 1;
 
-            ClientSize = new Size(324, 70);
             ControlBox = false;
             Controls.Add(_lbDescription);
             Controls.Add(_progressBar);
@@ -110,6 +109,7 @@ namespace BELRADOR.FreedomBridge.UI.Common.Forms
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Please wait";
+            ClientSize = new Size(324, 70);
             ResumeLayout(false);
         }
     }

@@ -94,6 +94,15 @@ namespace BELRADOR.FreedomBridge.UI.Common.Views
 
                 if (_dgv != null)
                 {
+                    // A read-only list of whole rows: the commands change the objects, the grid
+                    // only shows them. MultiSelect and the columns stay as the designer set them.
+                    _dgv.AllowUserToAddRows = false;
+                    _dgv.AllowUserToDeleteRows = false;
+                    _dgv.AllowUserToResizeRows = false;
+                    _dgv.ReadOnly = true;
+                    _dgv.RowHeadersVisible = false;
+                    _dgv.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+
                     _dgv.SelectionChanged += DataGridView_StateChanged;
                     _dgv.RowsAdded += DataGridView_RowsAdded;
                     _dgv.RowsRemoved += DataGridView_RowsRemoved;
