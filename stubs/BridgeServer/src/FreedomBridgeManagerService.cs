@@ -125,7 +125,7 @@ namespace BELRADOR.BridgeServer
             lock (_lock)
             {
                 ExposureReport report = mt4UnboundOnly ? _unboundExposureReport : _exposureReport;
-                report.Items = items.ToArray();
+                report.Items = WithConnectionNames(items);
                 SendExposureReport(report);
             }
         }
@@ -624,12 +624,21 @@ namespace BELRADOR.BridgeServer
         private ExposureReport ReadExposureReport(bool mt4UnboundOnly)
         {
             ExposureReport report = _data.ExposureReports.FirstOrDefault(r => r.MT4UnboundOnly == mt4UnboundOnly) ?? new ExposureReport();
-            foreach (ExposureInfo item in report.Items)
-                item.ConnectionName = item.ConnectionName ?? string.Empty;
-
+            report.Items = WithConnectionNames(report.Items);
             report.MT4UnboundOnly = mt4UnboundOnly;
             report.Version = ++_exposureReportVersion;
             return report;
+        }
+
+        /// <summary>
+        /// A B-books row may leave its connection name out; the clients read it as empty.
+        /// </summary>
+        private static ExposureInfo[] WithConnectionNames(IEnumerable<ExposureInfo> items)
+        {
+            var rows = items.ToArray();
+            foreach (ExposureInfo item in rows)
+                item.ConnectionName = item.ConnectionName ?? string.Empty;
+            return rows;
         }
 
         /// <summary>
@@ -679,7 +688,7 @@ namespace BELRADOR.BridgeServer
         /// </summary>
         private void RunAfterReply(Action work)
         {
-            ThreadPool.QueueUserWorkItem(state =>
+            new Thread(() =>
             {
                 Thread.Sleep(100);
                 lock (_lock)
@@ -693,7 +702,7 @@ namespace BELRADOR.BridgeServer
                         Console.WriteLine(ex);
                     }
                 }
-            });
+            }) { IsBackground = true }.Start();
         }
 
         private void Add<T>(ObjectList<T> list, T item, Action<IFreedomBridgeManagerCallback, T> added) where T : class
