@@ -79,7 +79,7 @@ namespace BELRADOR.BridgeServer
 
         public ServerInfo GetServerInfo()
         {
-            return new ServerInfo { ApiVersion = ApiVersion, Time = DateTime.Now };
+            return new ServerInfo { ApiVersion = ApiVersion, Time = DateTime.UtcNow };
         }
 
         public bool IsDemoReadOnly()
@@ -644,6 +644,7 @@ namespace BELRADOR.BridgeServer
 
         private static Exception Refuse(string message)
         {
+            Console.WriteLine("Refused: {0}", message);
             return new FaultException<ServiceFaultInfo>(new ServiceFaultInfo(message), message);
         }
 

@@ -89,7 +89,7 @@ namespace BELRADOR.BridgeServer
 
         public DateTime GetServerTime()
         {
-            return Read(() => DateTime.Now);
+            return Read(() => DateTime.UtcNow);
         }
 
         #endregion
@@ -148,7 +148,7 @@ namespace BELRADOR.BridgeServer
                     double exposure = item.BuySize - item.SellSize;
                     _reconciliationLog.Add(new ReconciliationLogItem
                     {
-                        DateTime = DateTime.Now,
+                        DateTime = DateTime.UtcNow,
                         Connection = item.ConnectionName,
                         Symbol = item.Symbol,
                         Side = exposure < 0 ? Sides.Sell : Sides.Buy,
@@ -608,6 +608,7 @@ namespace BELRADOR.BridgeServer
 
         private static Exception Refuse(string message)
         {
+            Console.WriteLine("Refused: {0}", message);
             return new FaultException<ServiceFaultInfo>(new ServiceFaultInfo(message), message);
         }
 
@@ -647,7 +648,7 @@ namespace BELRADOR.BridgeServer
         private void SendExposureReport(ExposureReport report)
         {
             report.Version = ++_exposureReportVersion;
-            report.LastUpdateDateTime = DateTime.Now;
+            report.LastUpdateDateTime = DateTime.UtcNow;
             var sent = new ExposureReport { Items = report.Items.ToArray(), LastUpdateDateTime = report.LastUpdateDateTime, MT4UnboundOnly = report.MT4UnboundOnly, Version = report.Version };
             Clients.Broadcast(c => c.ExposureReportUpdated(sent));
         }

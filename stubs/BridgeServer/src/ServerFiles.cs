@@ -179,7 +179,11 @@ namespace BELRADOR.BridgeServer
             if (type.IsEnum)
                 return Enum.Parse(type, text);
             if (type == typeof(DateTime))
-                return DateTime.Parse(text, CultureInfo.InvariantCulture);
+            {
+                // A time without a date is one of today (UTC), the day the managers show first.
+                DateTime value = DateTime.Parse(text, CultureInfo.InvariantCulture, DateTimeStyles.NoCurrentDateDefault);
+                return value.Date == DateTime.MinValue.Date ? DateTime.UtcNow.Date + value.TimeOfDay : value;
+            }
             if (type == typeof(TimeSpan))
                 return TimeSpan.Parse(text, CultureInfo.InvariantCulture);
             return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
