@@ -42,6 +42,7 @@ namespace BELRADOR.BridgeServer
         {
             _settings = settings;
             _data = data;
+            _data.TradeHistoryItems = WithFills(data.TradeHistoryItems);
             Clients = new ManagerClients<IFreedomBridgeManagerCallback>();
 
             _exposureReport = ReadExposureReport(false);
@@ -620,6 +621,17 @@ namespace BELRADOR.BridgeServer
         private static IEnumerable<string> TradeConnections(TradeHistoryItem item)
         {
             return new[] { item.Connection }.Concat(item.Items.Select(i => i.Connection));
+        }
+
+        /// <summary>
+        /// A trade without LP fills carries an empty list of them, which the clients go through.
+        /// </summary>
+        private static TradeHistoryItem[] WithFills(IEnumerable<TradeHistoryItem> items)
+        {
+            var rows = (items ?? new TradeHistoryItem[0]).ToArray();
+            foreach (TradeHistoryItem item in rows)
+                item.Items = WithFills(item.Items);
+            return rows;
         }
 
         private ExposureReport ReadExposureReport(bool mt4UnboundOnly)

@@ -136,9 +136,9 @@ namespace BELRADOR.BridgeServer
         }
 
         /// <summary>
-        /// A list that the file leaves out is empty, never null.
+        /// A list that the file (or the test's code) leaves out is empty, never null.
         /// </summary>
-        private static T Fill<T>(T obj)
+        internal static T Fill<T>(T obj)
         {
             foreach (var property in obj.GetType().GetProperties().Where(p => p.CanWrite && p.PropertyType != typeof(string) && ItemType(p.PropertyType) != null))
             {
