@@ -26,6 +26,8 @@ namespace BELRADOR.BridgeServer
     ///     server.UpdateExposureReport(infos, false);           // Freedom: ExposureReportUpdated, next Version
     /// }                                                        // Dispose: clients lose the connection
     /// </code>
+    /// Under Mono a client notices a lost connection, or a call the stand-in refuses (a wrong
+    /// login, a name taken), only when its call times out (the managers wait 2 minutes).
     /// Minimal settings in code: <c>new BridgeServerSettings { Users = new[] { new User { Login = "admin",
     /// Password = "admin" } } }</c>; data: <c>new BridgeServerData()</c> (empty) or with rows set on its
     /// Freedom and MT5 parts. The files hold the same objects as XML (see ServerFiles.cs and the

@@ -1,6 +1,6 @@
 // Stand-in for the trading-bridge server (see README): starts both manager services with the
 // settings and data files beside the program, on the default ports or on the ports given as
-// arguments (Freedom port, then MT5 port), and runs until Enter or Ctrl+C.
+// arguments (Freedom port, then MT5 port; 0 leaves that service out), and runs until Enter or Ctrl+C.
 using System;
 using System.Globalization;
 using System.Threading;
@@ -21,8 +21,10 @@ namespace BELRADOR.BridgeServer
                 Console.WriteLine("Bridge server stand-in");
                 Console.WriteLine("  settings: {0}", BridgeServerHost.DefaultSettingsFile);
                 Console.WriteLine("  data:     {0}", BridgeServerHost.DefaultDataFile);
-                Console.WriteLine("  Freedom Bridge Manager service: {0}", host.FreedomAddress);
-                Console.WriteLine("  MT5 Bridge Manager service:     {0}", host.MT5Address);
+                if (freedomPort != 0)
+                    Console.WriteLine("  Freedom Bridge Manager service: {0}", host.FreedomAddress);
+                if (mt5Port != 0)
+                    Console.WriteLine("  MT5 Bridge Manager service:     {0}", host.MT5Address);
                 Console.WriteLine("Press Enter or Ctrl+C to stop.");
 
                 var stop = new ManualResetEvent(false);
