@@ -1,0 +1,14 @@
+namespace BELRADOR.FreedomBridge.Manager.Views
+{
+    public partial class RiskManagementView : ManagerViewBase
+    {
+        #region Constructors
+
+        public RiskManagementView()
+        {
+            InitializeComponent();
+        }
+
+        #endregion
+    }
+}

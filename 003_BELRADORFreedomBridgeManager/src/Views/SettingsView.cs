@@ -1,0 +1,14 @@
+namespace BELRADOR.FreedomBridge.Manager.Views
+{
+    public partial class SettingsView : ManagerViewBase
+    {
+        #region Constructors
+
+        public SettingsView()
+        {
+            InitializeComponent();
+        }
+
+        #endregion
+    }
+}
