@@ -23,7 +23,7 @@ namespace BELRADOR.FreedomBridge.Manager.Forms
         public ModelEditFormBase()
         {
             _errorProvider = new ErrorProvider();
-            _errorProvider.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)_errorProvider).BeginInit();
             _errorProvider.ContainerControl = this;
 
             StartPosition = FormStartPosition.CenterParent;
