@@ -40,36 +40,6 @@ namespace BELRADOR.FreedomBridge.Manager.Views
 
         #region Methods
 
-        public override bool IsAddEnabled
-        {
-            get { return false; }
-        }
-
-        public override bool IsEditEnabled
-        {
-            get { return false; }
-        }
-
-        public override bool IsDeleteEnabled
-        {
-            get { return false; }
-        }
-
-        public override bool IsCopyEnabled
-        {
-            get { return false; }
-        }
-
-        public override bool IsEnabledEnabled
-        {
-            get { return false; }
-        }
-
-        public override bool IsEnabledChecked
-        {
-            get { return false; }
-        }
-
         public override void LoadData()
         {
             ApplicationController.Instance.LoadCommonSettings();
