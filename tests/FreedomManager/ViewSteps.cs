@@ -1,14 +1,19 @@
 // Steps of 003's view jobs as a user takes them: answer an edit form, find a row, confirm a
 // question, export and import XML through the view's buttons.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using BELRADOR.FreedomBridge.Common.Objects;
+using BELRADOR.FreedomBridge.Manager.Views;
+using BELRADOR.FreedomBridge.UI.Common;
 using BELRADOR.FreedomBridge.UI.Common.Controls;
 using BELRADOR.FreedomBridge.UI.Common.Forms;
 using BELRADOR.Tests.Support;
+using Xunit;
 
 namespace BELRADOR.Tests.FreedomManager
 {
@@ -82,6 +87,102 @@ namespace BELRADOR.Tests.FreedomManager
             {
                 File.Delete(file);
             }
+        }
+
+        /// <summary>
+        /// Clicks the row that shows the text in its first column, as the user does before a
+        /// command.
+        /// </summary>
+        public static void ClickRow(Control view, string text)
+        {
+            UiThread.Run(() =>
+            {
+                var grid = UiThread.Find<DataGridView>(view, "dataGridView");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => text.Equals(r.Cells[0].FormattedValue)).Cells[0];
+            });
+        }
+
+        /// <summary>
+        /// The edit commands of an object view as a user takes them: Add (an empty required field
+        /// refused first), Copy (a taken name refused first, where names are unique), Edit,
+        /// Enabled, Move Down and Up where the view moves items, Find and Find Next, Delete with
+        /// its question between an XML export and its import, Refresh and Autoresize. keyControl is
+        /// the edit form's control that the first column shows.
+        /// </summary>
+        public static void EditCommandsAndXml<TView, TForm, TItem>(FreedomManagerFixture fixture, IList<TItem> list, Func<TItem, string> key,
+            string keyControl, Action<TForm> fillRequired, bool uniqueNames, bool move, string exportButton, string importButton, string importedMessage)
+            where TView : ManagerViewBase where TForm : Form where TItem : ObjectBase
+        {
+            var view = fixture.Select<TView>();
+            Func<string, TItem> item = text => list.FirstOrDefault(i => key(i) == text);
+
+            var adding = fixture.Click("addMenuItem");
+            AnswerEditForm<TForm>(f => fillRequired(f));
+            Assert.Equal(Strings.ThereAreSomeErrors, AnswerMessageBox(DialogResult.OK));
+            AnswerEditForm<TForm>(f => SetText(f, keyControl, "Item A"));
+            UiThread.Wait(adding);
+            WaitUntil(() => item("Item A") != null);
+
+            ClickRow(view, "Item A");
+            var copying = fixture.Click("copyMenuItem");
+            if (uniqueNames)
+            {
+                AnswerEditForm<TForm>(f =>
+                {
+                    Assert.Equal("Item A" + Strings.CopyString, UiThread.Find<Control>(f, keyControl).Text);
+                    SetText(f, keyControl, "Item A");
+                });
+                Assert.Equal(Strings.ThereAreSomeErrors, AnswerMessageBox(DialogResult.OK));
+            }
+            AnswerEditForm<TForm>(f => SetText(f, keyControl, "Item B"));
+            UiThread.Wait(copying);
+            WaitUntil(() => item("Item B") != null && item("Item A") != null);
+
+            ClickRow(view, "Item A");
+            var editing = fixture.Click("editMenuItem");
+            AnswerEditForm<TForm>(f => SetText(f, keyControl, "Item C"));
+            UiThread.Wait(editing);
+            WaitUntil(() => item("Item C") != null && item("Item A") == null);
+
+            ClickRow(view, "Item C");
+            UiThread.Wait(fixture.Click("enabledMenuItem"));
+            WaitUntil(() => !item("Item C").IsEnabled && item("Item B").IsEnabled);
+
+            if (move)
+            {
+                UiThread.Wait(fixture.Click("moveDownMenuItem"));
+                WaitUntil(() => list.IndexOf(item("Item C")) > list.IndexOf(item("Item B")));
+                ClickRow(view, "Item C");
+                UiThread.Wait(fixture.Click("moveUpMenuItem"));
+                WaitUntil(() => list.IndexOf(item("Item C")) < list.IndexOf(item("Item B")));
+            }
+
+            // Find goes on below the selected row: to Item B, then no further.
+            ClickRow(view, "Item C");
+            Find(fixture, "Item B");
+            Assert.Equal("Item B", UiThread.Run(() => key((TItem)UiThread.Find<DataGridView>(view, "dataGridView").SelectedRows[0].DataBoundItem)));
+            var findingNext = fixture.Click("findNextMenuItem");
+            Assert.Equal(string.Format(Strings.CanNotFind, "Item B"), AnswerMessageBox(DialogResult.OK));
+            UiThread.Wait(findingNext);
+
+            // Item B is deleted between export and import, so the import adds it again.
+            int count = UiThread.Run(() => list.Count);
+            var message = ExportThenImportXml(view, exportButton, importButton, () =>
+            {
+                var deleting = fixture.Click("deleteMenuItem");
+                Assert.Equal(Strings.DeleteItemQuestion, AnswerMessageBox(DialogResult.OK));
+                UiThread.Wait(deleting);
+                WaitUntil(() => item("Item B") == null);
+            });
+            Assert.Equal(string.Format(Strings.ResourceManager.GetString(importedMessage), count, 1, count - 1), message);
+            WaitUntil(() => item("Item B") != null);
+
+            UiThread.Wait(fixture.Click("refreshMenuItem"));
+            Assert.Equal(UiThread.Run(() => list.Count), UiThread.Run(() => UiThread.Find<DataGridView>(view, "dataGridView").Rows.Count));
+            UiThread.Wait(fixture.Click("autoresizeColumnsMenuItem"));
+            Assert.False(UiThread.Run(() => view.AutoResizeGridColumns));
+            UiThread.Wait(fixture.Click("autoresizeColumnsMenuItem"));
+            Assert.True(UiThread.Run(() => view.AutoResizeGridColumns));
         }
 
         /// <summary>An item of the drop-down menu that the export or import button opens.</summary>

@@ -184,6 +184,15 @@ namespace BELRADOR.FreedomBridge.Manager.Forms
             UpdateControls();            
         }
 
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+
+            // The view appends a copy's name suffix after setting the rule, so the name is shown
+            // again here.
+            tbName.Text = Rule.Name;
+        }
+
         private void btnOk_Click(object sender, EventArgs e)
         {
             // A connection only applies to RouteTo, so any other action saves without a stale
