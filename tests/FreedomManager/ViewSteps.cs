@@ -186,7 +186,7 @@ namespace BELRADOR.Tests.FreedomManager
         }
 
         /// <summary>An item of the drop-down menu that the export or import button opens.</summary>
-        private static ToolStripItem MenuItem(Button button, string text)
+        public static ToolStripItem MenuItem(Button button, string text)
         {
             var menu = (ContextMenuStrip)button.GetType().GetField("_menu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(button);
             return menu.Items.Cast<ToolStripItem>().First(i => i.Text == text);

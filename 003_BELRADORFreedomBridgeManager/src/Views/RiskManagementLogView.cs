@@ -206,6 +206,7 @@ namespace BELRADOR.FreedomBridge.Manager.Views
 			// Exports the same controller list the grid is bound to.
 			foreach (RiskManagementLogItem item in ApplicationController.Instance.RiskManagementLogItems)
 			{
+				csvContents.AppendLine("<tr>");
 				csvContents.AppendFormat("<td>{0}</td>", item.DateTime);
 				csvContents.AppendFormat("<td>{0}</td>", item.ItemType.DisplayName());
 				csvContents.AppendFormat("<td>{0}</td>", item.Side);
