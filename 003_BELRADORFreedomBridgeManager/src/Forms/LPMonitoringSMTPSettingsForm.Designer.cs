@@ -85,7 +85,7 @@ namespace BELRADOR.FreedomBridge.Manager.Forms
             // 
             // btnOk
             // 
-            this.btnOk.Location = new System.Drawing.Point(218, 100);
+            this.btnOk.Location = new System.Drawing.Point(246, 100);
             this.btnOk.Name = "btnOk";
             this.btnOk.Size = new System.Drawing.Size(75, 23);
             this.btnOk.TabIndex = 6;
@@ -96,7 +96,7 @@ namespace BELRADOR.FreedomBridge.Manager.Forms
             // btnCancel
             // 
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancel.Location = new System.Drawing.Point(299, 100);
+            this.btnCancel.Location = new System.Drawing.Point(327, 100);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.btnCancel.TabIndex = 7;
@@ -109,7 +109,7 @@ namespace BELRADOR.FreedomBridge.Manager.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(392, 135);
+            this.ClientSize = new System.Drawing.Size(420, 135);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnOk);
             this.Controls.Add(this.lblServer);

@@ -44,8 +44,10 @@ namespace BELRADOR.FreedomBridge.Manager.Views
         {
             ApplicationController.Instance.LoadCommonSettings();
 
-            // Copying the loaded values raises PropertyChanged, which is not an edit.
+            // Copying the loaded values raises PropertyChanged, which is not an edit. Mono's
+            // bindings of a single object do not follow PropertyChanged, so they are read again.
             IsChanged = false;
+            bindingSource.ResetBindings(false);
 
             base.LoadData();
         }
