@@ -21,6 +21,7 @@ namespace BELRADOR.Tests.FreedomManager
         public void ChangedSettingsAreSavedOnRefreshAndReadBack()
         {
             var view = _fixture.Select<SettingsView>();
+            Assert.False(UiThread.Run(() => view.IsChanged));
             string logPath = UiThread.Run(() => UiThread.Find<TextBox>(view, "tbLogPath").Text) + "/logs";
             bool throwPrices = UiThread.Run(() => UiThread.Find<CheckBox>(view, "chkThrowPrices").Checked);
 

@@ -44,10 +44,11 @@ namespace BELRADOR.FreedomBridge.Manager.Views
         {
             ApplicationController.Instance.LoadCommonSettings();
 
-            // Copying the loaded values raises PropertyChanged, which is not an edit. Mono's
-            // bindings of a single object do not follow PropertyChanged, so they are read again.
-            IsChanged = false;
+            // Mono's bindings of a single object do not follow PropertyChanged, so they are read
+            // again. Neither the loaded values nor the controls writing them back (an empty text
+            // for a null path) are edits.
             bindingSource.ResetBindings(false);
+            IsChanged = false;
 
             base.LoadData();
         }
