@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using BELRADOR.FreedomBridge.Common.Enums;
 using BELRADOR.FreedomBridge.Common.Objects;
 using BELRADOR.FreedomBridge.Manager;
 using BELRADOR.FreedomBridge.Manager.Forms;
@@ -44,9 +45,11 @@ namespace BELRADOR.Tests.FreedomManager
             var editing = _fixture.Click("editMenuItem");
             form = UiThread.WaitForForm<LPConnectionEditForm>();
             SetText(form, "tbHost", "lp2.example.test");
+            UiThread.Run(() => UiThread.Find<ComboBox>(form, "cbMsgSeqNumResetingType").SelectedValue = MsgSeqNumResetingType.Daily);
             UiThread.Click(form, "btnOk");
             UiThread.Wait(editing);
             Assert.True(SpinWait.SpinUntil(() => UiThread.Run(() => WaitForConnection("Test LP").Host) == "lp2.example.test", 10000));
+            Assert.Equal(MsgSeqNumResetingType.Daily, WaitForConnection("Test LP").MsgSeqNumResetingType);
 
             // Copy: the name of the source is refused, another name adds a second connection.
             Select(view, "Test LP");

@@ -81,14 +81,19 @@ namespace BELRADOR.FreedomBridge.Manager.Forms
             symbolsBindingSource.DataSource = Model.Symbols;
 
             // The model reports which fields apply only when it is read again.
-            cbType.SelectedValueChanged += (s, e) => connectionBindingSource.ResetCurrentItem();
-            cbPricingMethod.SelectedValueChanged += (s, e) => connectionBindingSource.ResetCurrentItem();
-            cbMsgSeqNumResetingType.SelectedValueChanged += (s, e) => connectionBindingSource.ResetCurrentItem();
-            cbMsgSeqNumResetingDay.SelectedValueChanged += (s, e) => connectionBindingSource.ResetCurrentItem();
+            cbType.SelectedValueChanged += (s, e) => connectionBindingSource.ResetBindings(false);
+            cbPricingMethod.SelectedValueChanged += (s, e) => connectionBindingSource.ResetBindings(false);
+            cbMsgSeqNumResetingType.SelectedValueChanged += (s, e) => connectionBindingSource.ResetBindings(false);
+            cbMsgSeqNumResetingDay.SelectedValueChanged += (s, e) => connectionBindingSource.ResetBindings(false);
         }
 
         protected override void OnLoad(EventArgs e)
         {
+            // Each tab is shown once, so the controls of every page are created and bound; until
+            // then Mono's bindings of a page that was never shown write nothing back.
+            for (int i = tabControl.TabPages.Count - 1; i >= 0; i--)
+                tabControl.SelectedIndex = i;
+
             base.OnLoad(e);
 
             // A new connection has no name yet, which must show as an error at once.
