@@ -42,6 +42,7 @@ namespace BELRADOR.BridgeServer
         {
             _settings = settings;
             _data = data;
+            _data.TradeHistoryItems = WithFills(data.TradeHistoryItems);
             Clients = new ManagerClients<IFreedomBridgeManagerCallback>();
 
             _exposureReport = ReadExposureReport(false);
@@ -89,7 +90,7 @@ namespace BELRADOR.BridgeServer
 
         public DateTime GetServerTime()
         {
-            return Read(() => DateTime.Now);
+            return Read(() => DateTime.UtcNow);
         }
 
         #endregion
@@ -148,7 +149,7 @@ namespace BELRADOR.BridgeServer
                     double exposure = item.BuySize - item.SellSize;
                     _reconciliationLog.Add(new ReconciliationLogItem
                     {
-                        DateTime = DateTime.Now,
+                        DateTime = DateTime.UtcNow,
                         Connection = item.ConnectionName,
                         Symbol = item.Symbol,
                         Side = exposure < 0 ? Sides.Sell : Sides.Buy,
@@ -608,6 +609,7 @@ namespace BELRADOR.BridgeServer
 
         private static Exception Refuse(string message)
         {
+            Console.WriteLine("Refused: {0}", message);
             return new FaultException<ServiceFaultInfo>(new ServiceFaultInfo(message), message);
         }
 
@@ -619,6 +621,17 @@ namespace BELRADOR.BridgeServer
         private static IEnumerable<string> TradeConnections(TradeHistoryItem item)
         {
             return new[] { item.Connection }.Concat(item.Items.Select(i => i.Connection));
+        }
+
+        /// <summary>
+        /// A trade without LP fills carries an empty list of them, which the clients go through.
+        /// </summary>
+        private static TradeHistoryItem[] WithFills(IEnumerable<TradeHistoryItem> items)
+        {
+            var rows = (items ?? new TradeHistoryItem[0]).ToArray();
+            foreach (TradeHistoryItem item in rows)
+                item.Items = WithFills(item.Items);
+            return rows;
         }
 
         private ExposureReport ReadExposureReport(bool mt4UnboundOnly)
@@ -647,7 +660,7 @@ namespace BELRADOR.BridgeServer
         private void SendExposureReport(ExposureReport report)
         {
             report.Version = ++_exposureReportVersion;
-            report.LastUpdateDateTime = DateTime.Now;
+            report.LastUpdateDateTime = DateTime.UtcNow;
             var sent = new ExposureReport { Items = report.Items.ToArray(), LastUpdateDateTime = report.LastUpdateDateTime, MT4UnboundOnly = report.MT4UnboundOnly, Version = report.Version };
             Clients.Broadcast(c => c.ExposureReportUpdated(sent));
         }
