@@ -101,14 +101,14 @@ namespace BELRADOR.Tests.FreedomManager
             return UiThread.Find<ToolStrip>(view, "toolStrip").Items[name];
         }
 
-        /// <summary>Sets the period of the stand-in's sample rows, refreshes and returns the row count.</summary>
+        /// <summary>Sets a period that holds all the stand-in's sample rows, refreshes and returns the row count.</summary>
         private static int RefreshForPeriod(Control view, Func<int> count)
         {
             UiThread.Run(() =>
             {
                 var pickers = UiThread.Find<ToolStrip>(view, "toolStrip").Items.OfType<ToolStripControlHost>().Select(h => h.Control).OfType<DateTimePicker>().ToList();
                 pickers[0].Value = new DateTime(2024, 5, 5);
-                pickers[1].Value = new DateTime(2024, 5, 7);
+                pickers[1].Value = DateTime.UtcNow.Date.AddDays(1);
             });
             Refresh(view);
             int all = UiThread.Run(count);
