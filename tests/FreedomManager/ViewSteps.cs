@@ -103,8 +103,8 @@ namespace BELRADOR.Tests.FreedomManager
         }
 
         /// <summary>
-        /// The edit commands of an object view as a user takes them: Add (an empty required field
-        /// refused first), Copy (a taken name refused first, where names are unique), Edit,
+        /// The edit commands of an object view as a user takes them: Add (cancelled once, then an
+        /// empty required field refused first), Copy (a taken name refused first, where names are unique), Edit,
         /// Enabled, Move Down and Up where the view moves items, Find and Find Next, Delete with
         /// its question between an XML export and its import, Refresh and Autoresize. keyControl is
         /// the edit form's control that the first column shows.
@@ -115,6 +115,11 @@ namespace BELRADOR.Tests.FreedomManager
         {
             var view = fixture.Select<TView>();
             Func<string, TItem> item = text => list.FirstOrDefault(i => key(i) == text);
+
+            // Cancel closes an untouched form without asking.
+            var cancelling = fixture.Click("addMenuItem");
+            UiThread.Click(UiThread.WaitForForm<TForm>(), DialogResult.Cancel);
+            UiThread.Wait(cancelling);
 
             var adding = fixture.Click("addMenuItem");
             AnswerEditForm<TForm>(f => fillRequired(f));

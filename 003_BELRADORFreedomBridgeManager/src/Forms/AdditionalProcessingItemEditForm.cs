@@ -59,6 +59,9 @@ namespace BELRADOR.FreedomBridge.Manager.Forms
         {
             base.OnLoad(e);
 
+            // Under Mono the bindings write back what the controls show (an empty text for none,
+            // a list's first entry for no id), so the unchanged state is taken again here.
+            Object = Object;
             ValidateAll();
         }
 

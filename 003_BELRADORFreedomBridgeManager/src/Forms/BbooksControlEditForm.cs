@@ -191,6 +191,10 @@ namespace BELRADOR.FreedomBridge.Manager.Forms
             // The view appends a copy's name suffix after setting the rule, so the name is shown
             // again here.
             tbName.Text = Rule.Name;
+
+            // Under Mono the bindings write back what the controls show (a list's first entry for
+            // no connection), so the unchanged state is taken again here.
+            Object = Object;
         }
 
         private void btnOk_Click(object sender, EventArgs e)

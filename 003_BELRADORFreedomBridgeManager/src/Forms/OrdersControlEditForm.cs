@@ -71,6 +71,10 @@ namespace BELRADOR.FreedomBridge.Manager.Forms
             // The view may change the rule after setting it (a copy's name suffix), so the
             // controls are read again here.
             ruleBindingSource.ResetBindings(false);
+
+            // Under Mono the bindings write back what the controls show (an empty text for none,
+            // a list's first entry for no id), so the unchanged state is taken again here.
+            Object = Object;
             ValidateAll();
         }
 

@@ -82,6 +82,9 @@ namespace BELRADOR.FreedomBridge.Manager.Forms
             clbSlipType.ItemCheck += (s, a) => Profile.SlipType = (OrdersControlType)GetFlags<OrdersControlType>(clbSlipType, a);
             clbSlipAction.ItemCheck += (s, a) => Profile.SlipAction = (ActionType)GetFlags<ActionType>(clbSlipAction, a);
 
+            // Under Mono the bindings write back what the controls show (an empty text for none,
+            // a list's first entry for no id), so the unchanged state is taken again here.
+            Object = Object;
             ValidateAll();
         }
 

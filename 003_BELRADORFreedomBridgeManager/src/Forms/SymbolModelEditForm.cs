@@ -85,6 +85,10 @@ namespace BELRADOR.FreedomBridge.Manager.Forms
             // controls are read again before the base validates them.
             symbolModelBindingSource.ResetBindings(false);
 
+            // Under Mono the bindings write back what the controls show (an empty text for none,
+            // a list's first entry for no id), so the unchanged state is taken again here.
+            Model = Model;
+
             base.OnLoad(e);
         }
 
