@@ -40,9 +40,22 @@ namespace BELRADOR.Tests.FreedomManager
             var added = WaitForConnection("Test LP");
             Assert.Equal("lp.example.test", added.Host);
 
-            // Edit: the change reaches the server and comes back through its callback.
+            // Cancel closes an unchanged form without asking, also after a look at its symbols.
             Select(view, "Test LP");
             var editing = _fixture.Click("editMenuItem");
+            form = UiThread.WaitForForm<LPConnectionEditForm>();
+            UiThread.Run(() =>
+            {
+                UiThread.Find<TabControl>(form, "tabControl").SelectedIndex = 4;
+                var symbols = UiThread.Find<DataGridView>(form, "dgvSymbols");
+                symbols.Focus();
+                symbols.CurrentCell = symbols.Rows[0].Cells[0];
+            });
+            UiThread.Click(form, "btnCancel");
+            UiThread.Wait(editing);
+
+            // Edit: the change reaches the server and comes back through its callback.
+            editing = _fixture.Click("editMenuItem");
             form = UiThread.WaitForForm<LPConnectionEditForm>();
             SetText(form, "tbHost", "lp2.example.test");
             UiThread.Run(() => UiThread.Find<ComboBox>(form, "cbMsgSeqNumResetingType").SelectedValue = MsgSeqNumResetingType.Daily);

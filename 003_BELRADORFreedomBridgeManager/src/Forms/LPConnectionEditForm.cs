@@ -94,10 +94,27 @@ namespace BELRADOR.FreedomBridge.Manager.Forms
             for (int i = tabControl.TabPages.Count - 1; i >= 0; i--)
                 tabControl.SelectedIndex = i;
 
+            // The bound controls write their values back (an empty text for a null field), which
+            // is no edit, so the copy that Cancel compares with is taken again.
+            Object = Connection;
+
             base.OnLoad(e);
 
             // A new connection has no name yet, which must show as an error at once.
             ValidateAll();
+        }
+
+        protected override void OnFormClosing(System.Windows.Forms.FormClosingEventArgs e)
+        {
+            // Mono's grid adds a symbol for its new row as soon as that row is entered; a row
+            // left empty is no symbol, and no change either. The grid is read again only when the
+            // form stays open, since that adds its new row once more.
+            bool removed = Connection.Symbols.RemoveAll(s => string.IsNullOrEmpty(s.SymbolName) && string.IsNullOrEmpty(s.SymbolCode)) > 0;
+
+            base.OnFormClosing(e);
+
+            if (removed && e.Cancel)
+                symbolsBindingSource.ResetBindings(false);
         }
 
         private void btnOk_Click(object sender, EventArgs e)

@@ -47,6 +47,10 @@ namespace BELRADOR.FreedomBridge.Manager.Forms
 
         protected override void OnLoad(EventArgs e)
         {
+            // The bound controls write their values back (an empty text for a null mail list),
+            // which is no edit, so the copy that Cancel compares with is taken again.
+            Object = Item;
+
             base.OnLoad(e);
 
             // A new item has no mail list yet, which must show as an error at once.
