@@ -22,9 +22,9 @@ namespace BELRADOR.Tests.FreedomManager
         public void MessageTextDatesAndExceptionsNarrowTheLog()
         {
             var view = _fixture.Select<FixLogView>();
-            var day = new DateTime(2024, 5, 6);
+            var day = DateTime.UtcNow.Date;
 
-            // The server's log of that day: four FIX messages and one exception.
+            // The server's log of today: four FIX messages and one exception.
             Assert.Equal(4, Load(view, day, day.AddDays(1), "", false).Length);
             Assert.Equal(5, Load(view, day, day.AddDays(1), "", true).Length);
 
