@@ -280,7 +280,7 @@ namespace BELRADOR.FreedomBridge.Manager.Views
 
 		private void dataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
 		{
-			if (e.RowIndex >= 0 && e.RowIndex < DataSource.Count)
+			if (e.RowIndex >= 0)
 			{
 				// The row index is used directly as a list index, which requires the grid rows to
 				// stay in the same order as the list.
