@@ -69,7 +69,10 @@ namespace BELRADOR.FreedomBridge.Manager.Views
             base.LoadData();
         }
 
-        private static void FillFilter(ToolStripComboBox comboBox, List<string> values)
+        /// <summary>
+        /// All and the controller's filter values; Reconciliation fills its filters the same way.
+        /// </summary>
+        internal static void FillFilter(ToolStripComboBox comboBox, List<string> values)
         {
             // Clearing the items keeps the typed filter text.
             string text = comboBox.Text;

@@ -69,25 +69,12 @@ namespace BELRADOR.FreedomBridge.Manager.Views
 
             ApplicationController.Instance.LoadReconciliationItems(connection, symbol);
 
-            FillFilter(cbConnection, ApplicationController.Instance.ExposureMonitorFilterConnectionList);
-            FillFilter(cbSymbol, ApplicationController.Instance.ExposureMonitorFilterSymbolList);
+            ExposureMonitorView.FillFilter(cbConnection, ApplicationController.Instance.ExposureMonitorFilterConnectionList);
+            ExposureMonitorView.FillFilter(cbSymbol, ApplicationController.Instance.ExposureMonitorFilterSymbolList);
 
             UpdateLastUpdateDateTime();
 
             base.LoadData();
-        }
-
-        private static void FillFilter(ToolStripComboBox comboBox, List<string> values)
-        {
-            // Clearing the items keeps the typed filter text.
-            string text = comboBox.Text;
-
-            comboBox.Items.Clear();
-            comboBox.Items.Add(Strings.AllString);
-            comboBox.Items.AddRange(values.ToArray());
-            comboBox.Text = text;
-
-            AutoResizeToolStripComboBox(comboBox, 75);
         }
 
         private void UpdateLastUpdateDateTime()
