@@ -164,6 +164,7 @@ namespace BELRADOR.FreedomBridge.Manager.Views
             // tbMessage
             // 
             this.tbMessage.Size = new System.Drawing.Size(150, 25);
+            this.tbMessage.TextBox.MinimumSize = new System.Drawing.Size(150, 0);
             this.tbMessage.Name = "tbMessage";
             // 
             // btnIncludeExceptions

@@ -33,9 +33,30 @@ namespace BELRADOR.FreedomBridge.UI.Common.Controls
             ResizeToText();
         }
 
+        /// <summary>
+        /// The value as the picker shows it; Mono's DateTimePicker leaves Text empty.
+        /// </summary>
+        private string FormattedValue
+        {
+            get
+            {
+                switch (Format)
+                {
+                    case DateTimePickerFormat.Custom:
+                        return Value.ToString(CustomFormat);
+                    case DateTimePickerFormat.Short:
+                        return Value.ToShortDateString();
+                    case DateTimePickerFormat.Time:
+                        return Value.ToLongTimeString();
+                    default:
+                        return Value.ToLongDateString();
+                }
+            }
+        }
+
         private void ResizeToText()
         {
-            Width = TextRenderer.MeasureText(Text, Font).Width + SystemInformation.VerticalScrollBarWidth + 16;
+            Width = TextRenderer.MeasureText(FormattedValue, Font).Width + SystemInformation.VerticalScrollBarWidth + 32;
         }
     }
 }
