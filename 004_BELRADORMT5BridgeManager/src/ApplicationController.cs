@@ -15,6 +15,11 @@ namespace BELRADOR.MT5Bridge.Manager
    using BELRADOR.FixGateway.FixBridge.Common.Objects;
    using BELRADOR.MT5Bridge.Manager.Forms;
    using BELRADOR.MT5Bridge.Manager.Properties;
+   using FixLog = BELRADOR.FreedomBridge.Common.Objects.FixLog;
+   using FixLogItem = BELRADOR.FreedomBridge.Common.Objects.FixLogItem;
+   using RiskManagementLog = BELRADOR.FreedomBridge.Common.Objects.RiskManagementLog;
+   using RiskManagementLogItem = BELRADOR.FreedomBridge.Common.Objects.RiskManagementLogItem;
+   using LPMonitoringSMTPSettings = BELRADOR.FreedomBridge.Common.Objects.LPMonitoringSMTPSettings;
 
    [CallbackBehavior(ConcurrencyMode = ConcurrencyMode.Reentrant, UseSynchronizationContext = false)]
    internal class ApplicationController : IFixGatewayManagerCallback
@@ -151,7 +156,7 @@ namespace BELRADOR.MT5Bridge.Manager
 
                IsDemoReadOnly = _managerServiceClient.IsDemoReadOnly();
 
-               IsMT5Connected = (_managerServiceClient.GetGatewayState() == GatewayState.Running);
+               IsMT5Connected = (_managerServiceClient.GetGatewayState() == GatewayState.Started);
 
             }, Strings.LoggingIn);
 
@@ -171,7 +176,7 @@ namespace BELRADOR.MT5Bridge.Manager
          {
             if (_managerServiceClient != null)
             {
-               _managerServiceClient.Abort();
+               ((ICommunicationObject)_managerServiceClient).Abort();
                _managerServiceClient = null;
                _managerServiceFactory = null;
             }
@@ -1470,7 +1475,7 @@ namespace BELRADOR.MT5Bridge.Manager
 
       public void GatewayStateChanged(GatewayState state)
       {
-         IsMT5Connected = (state == GatewayState.Running);
+         IsMT5Connected = (state == GatewayState.Started);
 
          RaiseMT5ConnectionStateChanged();
       }

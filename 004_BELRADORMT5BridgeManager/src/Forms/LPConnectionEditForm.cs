@@ -283,7 +283,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 
 		/// <summary>
 		/// This handler runs on every close, Cancel included. Fields that do not apply to the
-		/// chosen options are cleared so they are not kept. QuoteRequest pricing drops the
+		/// chosen options are cleared so they are not kept. Quote pricing drops the
 		/// market-data fields, and MarketData pricing drops QuoteRequestType.
 		/// </summary>
 		private void LPConnectionEditForm_FormClosing(object sender, FormClosingEventArgs e)
@@ -291,7 +291,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 			if (!Model.UseAccountInTrades)
 				Model.Account = null;
 
-			if (Model.PricingMethod == PricingMethod.QuoteRequest)
+			if (Model.PricingMethod == PricingMethod.Quote)
 				Model.MDUpdateType = Model.SubscriptionRequestType = Model.MarketDepth = Model.AggregatedBook = null;
 
 			if (Model.PricingMethod == PricingMethod.MarketData)
@@ -344,7 +344,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 					ValidateControl(tbSubscriptionrequestType);
 					UnregisterRequiredControl(tbQuoteRequestType);
 				}
-				else if (Model.PricingMethod == PricingMethod.QuoteRequest)
+				else if (Model.PricingMethod == PricingMethod.Quote)
 				{
 					RegisterRequiredControl(tbQuoteRequestType);
 					ValidateControl(tbQuoteRequestType);

@@ -21,11 +21,11 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 		{
 			// create the validation error providers
 			_errorProvider = new ErrorProvider();
-			_errorProvider.BeginInit();
+			((System.ComponentModel.ISupportInitialize)_errorProvider).BeginInit();
 			_errorProvider.ContainerControl = this;
 
 			_informationProvider = new ErrorProvider();
-			_informationProvider.BeginInit();
+			((System.ComponentModel.ISupportInitialize)_informationProvider).BeginInit();
 			_informationProvider.ContainerControl = this;
 			// A second ErrorProvider is used for information so its icons and messages are kept
 			// apart from the validation errors read by IsValid.

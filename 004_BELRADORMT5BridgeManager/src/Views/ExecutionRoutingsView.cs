@@ -9,6 +9,7 @@ using BELRADOR.FixGateway.FixBridge.Common.Objects;
 using BELRADOR.MT5Bridge.Manager.Forms;
 using BELRADOR.MT5Bridge.Manager.Models;
 using BELRADOR.MT5Bridge.Manager.Controls;
+using BELRADOR.FreedomBridge.UI.Common.Enums;
 
 namespace BELRADOR.MT5Bridge.Manager.Views
 {

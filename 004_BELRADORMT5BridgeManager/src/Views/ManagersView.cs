@@ -6,6 +6,7 @@ using BELRADOR.FixGateway.FixBridge.Common.Enums;
 using BELRADOR.FixGateway.FixBridge.Common.Extensions;
 using BELRADOR.FixGateway.FixBridge.Common.Objects;
 using BELRADOR.MT5Bridge.Manager.Forms;
+using BELRADOR.FreedomBridge.UI.Common.Enums;
 
 namespace BELRADOR.MT5Bridge.Manager.Views
 {

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BELRADOR.FixGateway.FixBridge.Common.Objects;
 using BELRADOR.MT5Bridge.Manager.Properties;
+using BELRADOR.FreedomBridge.UI.Common.Enums;
 
 namespace BELRADOR.MT5Bridge.Manager.Views
 {

@@ -9,6 +9,7 @@ using System.Xml;
 using BELRADOR.MT5Bridge.Manager.Forms;
 using BELRADOR.FixGateway.FixBridge.Common.Enums;
 using BELRADOR.FixGateway.FixBridge.Common.Objects;
+using BELRADOR.FreedomBridge.UI.Common.Enums;
 
 namespace BELRADOR.MT5Bridge.Manager.Views
 {

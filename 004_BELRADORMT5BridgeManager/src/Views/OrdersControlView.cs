@@ -7,6 +7,7 @@ using System.Xml;
 using BELRADOR.FixGateway.FixBridge.Common;
 using BELRADOR.FixGateway.FixBridge.Common.Objects;
 using BELRADOR.MT5Bridge.Manager.Forms;
+using BELRADOR.FreedomBridge.UI.Common.Enums;
 
 namespace BELRADOR.MT5Bridge.Manager.Views
 {
