@@ -1,0 +1,6 @@
+namespace BELRADOR.MT5Bridge.Manager.Views
+{
+    public class LPMonitoringView : ObjectsViewBase
+    {
+    }
+}
