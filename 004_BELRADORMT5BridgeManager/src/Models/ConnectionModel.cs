@@ -491,7 +491,7 @@ namespace BELRADOR.MT5Bridge.Manager.Models
             session.MsgSeqNumResetingDay = MsgSeqNumResetingDay.None;
          }
 
-         session.MsgSeqNumResetingTime = (type == MsgSeqNumResetingType.None) ? null : (session.MsgSeqNumResetingTime ?? TimeSpan.Zero);
+         session.MsgSeqNumResetingTime = (type == MsgSeqNumResetingType.None) ? (TimeSpan?)null : (session.MsgSeqNumResetingTime ?? TimeSpan.Zero);
 
          OnStateChanged();
       }
