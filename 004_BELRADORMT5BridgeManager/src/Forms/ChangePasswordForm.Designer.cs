@@ -87,7 +87,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 			// 
 			// btnOk
 			// 
-			this.btnOk.Location = new System.Drawing.Point(228, 98);
+			this.btnOk.Location = new System.Drawing.Point(246, 98);
 			this.btnOk.Name = "btnOk";
 			this.btnOk.Size = new System.Drawing.Size(75, 23);
 			this.btnOk.TabIndex = 6;
@@ -98,7 +98,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 			// btnCancel
 			// 
 			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.btnCancel.Location = new System.Drawing.Point(309, 98);
+			this.btnCancel.Location = new System.Drawing.Point(327, 98);
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(75, 23);
 			this.btnCancel.TabIndex = 7;
@@ -111,7 +111,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.CancelButton = this.btnCancel;
-			this.ClientSize = new System.Drawing.Size(402, 133);
+			this.ClientSize = new System.Drawing.Size(420, 133);
 			this.Controls.Add(this.lbUserName);
 			this.Controls.Add(this.tbUserName);
 			this.Controls.Add(this.lbPassword);

@@ -15,6 +15,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 			StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			MinimizeBox = MaximizeBox = ShowInTaskbar = false;
 			tbUserName.ReadOnly = true;
+			tbUserName.TabStop = false;
 			tbPassword.TextChanged += (s, e) => UpdateControls();
 			tbConfirmPassword.TextChanged += (s, e) => UpdateControls();
 			UpdateControls();

@@ -224,7 +224,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 			// 
 			// btnOk
 			// 
-			this.btnOk.Location = new System.Drawing.Point(228, 332);
+			this.btnOk.Location = new System.Drawing.Point(246, 332);
 			this.btnOk.Name = "btnOk";
 			this.btnOk.Size = new System.Drawing.Size(75, 23);
 			this.btnOk.TabIndex = 21;
@@ -235,7 +235,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 			// btnCancel
 			// 
 			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.btnCancel.Location = new System.Drawing.Point(309, 332);
+			this.btnCancel.Location = new System.Drawing.Point(327, 332);
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(75, 23);
 			this.btnCancel.TabIndex = 22;
@@ -248,7 +248,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.CancelButton = this.btnCancel;
-			this.ClientSize = new System.Drawing.Size(402, 367);
+			this.ClientSize = new System.Drawing.Size(420, 367);
 			this.Controls.Add(this.lbName);
 			this.Controls.Add(this.tbName);
 			this.Controls.Add(this.chkLPExecution);

@@ -62,7 +62,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 			// 
 			// btnOk
 			// 
-			this.btnOk.Location = new System.Drawing.Point(228, 302);
+			this.btnOk.Location = new System.Drawing.Point(246, 302);
 			this.btnOk.Name = "btnOk";
 			this.btnOk.Size = new System.Drawing.Size(75, 23);
 			this.btnOk.TabIndex = 3;
@@ -73,7 +73,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 			// btnCancel
 			// 
 			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.btnCancel.Location = new System.Drawing.Point(309, 302);
+			this.btnCancel.Location = new System.Drawing.Point(327, 302);
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(75, 23);
 			this.btnCancel.TabIndex = 4;
@@ -86,7 +86,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.CancelButton = this.btnCancel;
-			this.ClientSize = new System.Drawing.Size(402, 337);
+			this.ClientSize = new System.Drawing.Size(420, 337);
 			this.Controls.Add(this.lbSymbols);
 			this.Controls.Add(this.clbSymbols);
 			this.Controls.Add(this.chkAll);

@@ -97,7 +97,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 			// 
 			// btnOk
 			// 
-			this.btnOk.Location = new System.Drawing.Point(228, 224);
+			this.btnOk.Location = new System.Drawing.Point(246, 224);
 			this.btnOk.Name = "btnOk";
 			this.btnOk.Size = new System.Drawing.Size(75, 23);
 			this.btnOk.TabIndex = 7;
@@ -108,7 +108,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 			// btnCancel
 			// 
 			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.btnCancel.Location = new System.Drawing.Point(309, 224);
+			this.btnCancel.Location = new System.Drawing.Point(327, 224);
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(75, 23);
 			this.btnCancel.TabIndex = 8;
@@ -121,7 +121,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.CancelButton = this.btnCancel;
-			this.ClientSize = new System.Drawing.Size(402, 259);
+			this.ClientSize = new System.Drawing.Size(420, 259);
 			this.Controls.Add(this.lbName);
 			this.Controls.Add(this.tbName);
 			this.Controls.Add(this.lbType);

@@ -10,28 +10,20 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 
 	/// <summary>
 	/// Edits one aggregator: its name, type and the LP connections it aggregates. The controls
-	/// write straight into Aggregator, so EditFormBase can tell an unchanged one on Cancel.
+	/// write the user's changes into Aggregator, so EditFormBase can tell an unchanged one on
+	/// Cancel.
 	/// </summary>
 	public partial class LPAggregatorEditForm : EditFormBase
 	{
-		private readonly BindingSource _bindingSource = new BindingSource();
-
 		public LPAggregatorEditForm()
 		{
 			InitializeComponent();
 
-			cbType.DisplayMember = "Description";
-			cbType.ValueMember = "Value";
-			cbType.DataSource = Enum.GetValues(typeof(AggregationType)).Cast<AggregationType>()
-				.Select(t => new ComboBoxItem<AggregationType>() { Value = t, Description = t.DisplayName() }).ToList();
-			cbType.DataBindings.Add("SelectedValue", _bindingSource, "Type", true, DataSourceUpdateMode.OnPropertyChanged);
+			cbType.Items.AddRange(Enum.GetValues(typeof(AggregationType)).Cast<AggregationType>()
+				.Select(t => new ComboBoxItem<AggregationType>() { Value = t, Description = t.DisplayName() }).ToArray());
 
 			clbConnections.DisplayMember = "Name";
 			clbConnections.Items.AddRange(ApplicationController.Instance.Connections.ToArray());
-			clbConnections.ItemCheck += clbConnections_ItemCheck;
-
-			tbName.DataBindings.Add("Text", _bindingSource, "Name", true, DataSourceUpdateMode.OnPropertyChanged);
-			chkEnabled.DataBindings.Add("Checked", _bindingSource, "IsEnabled", true, DataSourceUpdateMode.OnPropertyChanged);
 
 			RegisterRequiredControls(tbName, cbType);
 			RegisterUniqueControl(tbName);
@@ -40,25 +32,27 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 		public Aggregator Aggregator
 		{
 			get { return (Aggregator)Object; }
-			set
-			{
-				Object = value;
-				_bindingSource.DataSource = value;
-			}
+			set { Object = value; }
 		}
 
 		/// <summary>
-		/// The view may change the aggregator after setting it (a copy's name), so the controls
-		/// read it again before the base validates them.
+		/// The controls are filled here, after the view has finished the aggregator (a copy's
+		/// name).
 		/// </summary>
 		protected override void OnLoad(EventArgs e)
 		{
-			_bindingSource.ResetBindings(false);
+			var aggregator = Aggregator;
+
+			ControlBinding.Bind(tbName, aggregator.Name, v => aggregator.Name = v);
+			ControlBinding.Bind(cbType, (AggregationType?)aggregator.Type, v => aggregator.Type = v.Value);
+			ControlBinding.Bind(chkEnabled, aggregator.IsEnabled, v => aggregator.IsEnabled = v);
 
 			for (int i = 0; i < clbConnections.Items.Count; i++)
 			{
-				clbConnections.SetItemChecked(i, Aggregator.ConnectionIds.Contains(((Connection)clbConnections.Items[i]).Id));
+				clbConnections.SetItemChecked(i, aggregator.ConnectionIds.Contains(((Connection)clbConnections.Items[i]).Id));
 			}
+
+			clbConnections.ItemCheck += clbConnections_ItemCheck;
 
 			base.OnLoad(e);
 		}

@@ -8,21 +8,14 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 
 	/// <summary>
 	/// Edits one manager. A new manager gets its password here; an existing one changes it with
-	/// Change Password, so the password field shows only when adding. The controls write straight
-	/// into Manager, so EditFormBase can tell an unchanged manager on Cancel.
+	/// Change Password, so the password field shows only when adding. The controls write the user's
+	/// changes into Manager, so EditFormBase can tell an unchanged manager on Cancel.
 	/// </summary>
 	public partial class ManagerEditForm : EditFormBase
 	{
-		private readonly BindingSource _bindingSource = new BindingSource();
-
 		public ManagerEditForm()
 		{
 			InitializeComponent();
-
-			tbUserName.DataBindings.Add("Text", _bindingSource, "UserName", true, DataSourceUpdateMode.OnPropertyChanged);
-			tbPassword.DataBindings.Add("Text", _bindingSource, "Password", true, DataSourceUpdateMode.OnPropertyChanged);
-			chkEnabled.DataBindings.Add("Checked", _bindingSource, "IsEnabled", true, DataSourceUpdateMode.OnPropertyChanged);
-			chkAdmin.CheckedChanged += (s, e) => { if (Manager != null) { Manager.Rights = chkAdmin.Checked ? ManagerAccessRights.Admin : ManagerAccessRights.None; } };
 
 			RegisterRequiredControl(tbUserName);
 			RegisterUniqueControl(tbUserName);
@@ -36,21 +29,21 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 		public Manager Manager
 		{
 			get { return (Manager)Object; }
-			set
-			{
-				Object = value;
-				_bindingSource.DataSource = value;
-			}
+			set { Object = value; }
 		}
 
 		/// <summary>
-		/// The view may change the manager after setting it (a copy's name), so the controls read
-		/// it again before the base validates them.
+		/// The controls are filled here, after the view has finished the manager (a copy's name).
 		/// </summary>
 		protected override void OnLoad(EventArgs e)
 		{
-			_bindingSource.ResetBindings(false);
-			chkAdmin.Checked = (Manager.Rights & ManagerAccessRights.Admin) == ManagerAccessRights.Admin;
+			var manager = Manager;
+
+			ControlBinding.Bind(tbUserName, manager.UserName, v => manager.UserName = v);
+			ControlBinding.Bind(tbPassword, manager.Password, v => manager.Password = v);
+			ControlBinding.Bind(chkAdmin, (manager.Rights & ManagerAccessRights.Admin) == ManagerAccessRights.Admin,
+				v => manager.Rights = v ? ManagerAccessRights.Admin : ManagerAccessRights.None);
+			ControlBinding.Bind(chkEnabled, manager.IsEnabled, v => manager.IsEnabled = v);
 
 			lbPassword.Visible = tbPassword.Visible = !Edit;
 			if (!Edit)

@@ -10,12 +10,11 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 
 	/// <summary>
 	/// Edits one orders control profile: the delay and the slippage, each with the order types and
-	/// commands it applies to (flags, one check box each). The controls write straight into
-	/// Profile, so EditFormBase can tell an unchanged profile on Cancel.
+	/// commands it applies to (flags, one check box each). The controls write the user's changes
+	/// into Profile, so EditFormBase can tell an unchanged profile on Cancel.
 	/// </summary>
 	public partial class OrdersControlProfileEditForm : EditFormBase
 	{
-		private readonly BindingSource _bindingSource = new BindingSource();
 		private bool _loading;
 
 		public OrdersControlProfileEditForm()
@@ -41,11 +40,6 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 			clbDelayCommands.ItemCheck += (s, e) => { if (!_loading) { Profile.DelayCommand = (Command)GetFlags(clbDelayCommands, e); } };
 			clbSlippageCommands.ItemCheck += (s, e) => { if (!_loading) { Profile.SlippageCommand = (Command)GetFlags(clbSlippageCommands, e); } };
 
-			tbName.DataBindings.Add("Text", _bindingSource, "Name", true, DataSourceUpdateMode.OnPropertyChanged);
-			nudDelayValue.DataBindings.Add("Value", _bindingSource, "DelayValue", true, DataSourceUpdateMode.OnPropertyChanged);
-			nudSlippageValue.DataBindings.Add("Value", _bindingSource, "SlippageValue", true, DataSourceUpdateMode.OnPropertyChanged);
-			chkEnabled.DataBindings.Add("Checked", _bindingSource, "IsEnabled", true, DataSourceUpdateMode.OnPropertyChanged);
-
 			RegisterRequiredControl(tbName);
 			RegisterUniqueControl(tbName);
 		}
@@ -53,20 +47,20 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 		public OrdersControlProfile Profile
 		{
 			get { return (OrdersControlProfile)Object; }
-			set
-			{
-				Object = value;
-				_bindingSource.DataSource = value;
-			}
+			set { Object = value; }
 		}
 
 		/// <summary>
-		/// The view may change the profile after setting it (a copy's name), so the controls read
-		/// it again before the base validates them.
+		/// The controls are filled here, after the view has finished the profile (a copy's name).
 		/// </summary>
 		protected override void OnLoad(EventArgs e)
 		{
-			_bindingSource.ResetBindings(false);
+			var profile = Profile;
+
+			ControlBinding.Bind(tbName, profile.Name, v => profile.Name = v);
+			ControlBinding.Bind(nudDelayValue, profile.DelayValue, v => profile.DelayValue = (int)v);
+			ControlBinding.Bind(nudSlippageValue, profile.SlippageValue, v => profile.SlippageValue = (int)v);
+			ControlBinding.Bind(chkEnabled, profile.IsEnabled, v => profile.IsEnabled = v);
 
 			_loading = true;
 			SetFlags(clbDelayTypes, (int)Profile.DelayType);

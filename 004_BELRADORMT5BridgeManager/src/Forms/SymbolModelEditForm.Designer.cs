@@ -197,7 +197,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 			// 
 			// btnOk
 			// 
-			this.btnOk.Location = new System.Drawing.Point(228, 280);
+			this.btnOk.Location = new System.Drawing.Point(246, 280);
 			this.btnOk.Name = "btnOk";
 			this.btnOk.Size = new System.Drawing.Size(75, 23);
 			this.btnOk.TabIndex = 17;
@@ -208,7 +208,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 			// btnCancel
 			// 
 			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.btnCancel.Location = new System.Drawing.Point(309, 280);
+			this.btnCancel.Location = new System.Drawing.Point(327, 280);
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(75, 23);
 			this.btnCancel.TabIndex = 18;
@@ -221,7 +221,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.CancelButton = this.btnCancel;
-			this.ClientSize = new System.Drawing.Size(402, 315);
+			this.ClientSize = new System.Drawing.Size(420, 315);
 			this.Controls.Add(this.lbName);
 			this.Controls.Add(this.tbName);
 			this.Controls.Add(this.lbConnection);
