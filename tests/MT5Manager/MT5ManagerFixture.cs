@@ -118,6 +118,60 @@ namespace BELRADOR.Tests.MT5Manager
             });
         }
 
+        /// <summary>Selects the rows whose bound items match, the first one current.</summary>
+        public void Select<T>(ViewBase view, Func<T, bool> match)
+        {
+            var grid = Grid(view);
+            Select(view, UiThread.Run(() => grid.Rows.Cast<DataGridViewRow>().Where(r => r.DataBoundItem is T && match((T)r.DataBoundItem)).Select(r => r.Index).ToArray()));
+        }
+
+        /// <summary>
+        /// Presses the command, waits for the edit form it opens, lets fill change its controls
+        /// (on the UI thread) and presses OK; returns when the view has saved.
+        /// </summary>
+        public void Edit<TForm>(ViewBase view, string command, Action<TForm> fill) where TForm : Form
+        {
+            var editing = Command(view, command);
+            var form = UiThread.WaitForForm<TForm>();
+            UiThread.Run(() => fill(form));
+            UiThread.Click(form, "btnOk");
+            UiThread.Wait(editing);
+        }
+
+        /// <summary>The text box of that name in the form (call it on the UI thread).</summary>
+        public static TextBox Box(Control form, string name)
+        {
+            return UiThread.Find<TextBox>(form, name);
+        }
+
+        /// <summary>Delete, confirmed with OK.</summary>
+        public void Delete(ViewBase view)
+        {
+            var deleting = Command(view, "Delete");
+            UiThread.Click(UiThread.WaitForMessageBox(), DialogResult.OK);
+            UiThread.Wait(deleting);
+        }
+
+        /// <summary>Export to > XML... (or HTML...) into the file.</summary>
+        public void Export(ViewBase view, string format, string path)
+        {
+            var exporting = ButtonMenu(view, "exportButton", format);
+            UiThread.AnswerFileDialog(path);
+            UiThread.Wait(exporting);
+        }
+
+        /// <summary>Import from > XML... of the file; returns the message that reports it.</summary>
+        public string ImportXml(ViewBase view, string path)
+        {
+            var importing = ButtonMenu(view, "importButton", "XML...");
+            UiThread.AnswerFileDialog(path);
+            var box = UiThread.WaitForMessageBox();
+            string text = UiThread.MessageText(box);
+            UiThread.Click(box, DialogResult.OK);
+            UiThread.Wait(importing);
+            return text;
+        }
+
         /// <summary>Server > Connect, answered with these credentials; waits until connected.</summary>
         public void Connect(string host = null, string login = Login, string password = Password)
         {
@@ -162,6 +216,19 @@ namespace BELRADOR.Tests.MT5Manager
         public void Dispose()
         {
             Server.Dispose();
+        }
+
+        /// <summary>
+        /// Clicks the format in the drop-down of the view's export or import button.
+        /// </summary>
+        private Task ButtonMenu(ViewBase view, string buttonName, string item)
+        {
+            return UiThread.RunAsync(() =>
+            {
+                var button = UiThread.Find<Button>(view, buttonName);
+                var menu = (ContextMenuStrip)button.GetType().BaseType.GetField("_menu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(button);
+                menu.Items.Cast<ToolStripItem>().First(i => i.Text == item).PerformClick();
+            });
         }
 
         private static void AnswerLoginForm(string host, string login, string password)

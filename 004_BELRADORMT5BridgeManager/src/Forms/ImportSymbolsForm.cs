@@ -22,7 +22,6 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 			MinimizeBox = MaximizeBox = ShowInTaskbar = false;
 
 			clbSymbols.DisplayMember = "Name";
-			clbSymbols.ItemCheck += (s, e) => BeginInvoke(new Action(UpdateControls));
 			chkAll.Click += (s, e) =>
 			{
 				for (int i = 0; i < clbSymbols.Items.Count; i++)
@@ -46,13 +45,6 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 				HandleException(ex);
 				BeginInvoke(new Action(Close));
 			}
-
-			UpdateControls();
-		}
-
-		private void UpdateControls()
-		{
-			btnOk.Enabled = clbSymbols.CheckedItems.Count > 0;
 		}
 
 		private void btnOk_Click(object sender, EventArgs e)
