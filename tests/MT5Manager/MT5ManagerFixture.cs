@@ -144,6 +144,19 @@ namespace BELRADOR.Tests.MT5Manager
             return UiThread.Find<TextBox>(form, name);
         }
 
+        /// <summary>Selects the combo box item shown with that text (call it on the UI thread).</summary>
+        public static void Choose(Control form, string name, string text)
+        {
+            var box = UiThread.Find<ComboBox>(form, name);
+            box.SelectedIndex = Enumerable.Range(0, box.Items.Count).First(i => box.GetItemText(box.Items[i]) == text);
+        }
+
+        /// <summary>A new path in the temp folder (the save dialog asks before it overwrites).</summary>
+        public static string NewFile(string extension)
+        {
+            return Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + extension);
+        }
+
         /// <summary>Delete, confirmed with OK.</summary>
         public void Delete(ViewBase view)
         {

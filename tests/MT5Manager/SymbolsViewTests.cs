@@ -28,7 +28,7 @@ namespace BELRADOR.Tests.MT5Manager
         public void AddEditCopyMoveEnableExportDeleteImport()
         {
             var view = _f.ShowView<SymbolsView>();
-            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            string file = MT5ManagerFixture.NewFile(".xml");
 
             _f.Edit<SymbolModelEditForm>(view, "Add...", form =>
             {

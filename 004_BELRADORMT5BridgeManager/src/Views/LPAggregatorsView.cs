@@ -225,8 +225,8 @@ namespace BELRADOR.MT5Bridge.Manager.Views
                         // parse connection list
                         reader.MoveToAttribute("Connections");
                         // Export joins names with "," and no spaces, so splitting on the same
-                        // character reads them back: "A,B" gives "A" and "B".
-                        var connectionValues = reader.Value.Split(new[] {','});
+                        // character reads them back: "A,B" gives "A" and "B", and "" gives none.
+                        var connectionValues = reader.Value.Split(new[] {','}, StringSplitOptions.RemoveEmptyEntries);
                         foreach (var name in connectionValues)
                         {
                             var connection = ApplicationController.Instance.Connections.FirstOrDefault(c => c.Name == name);
