@@ -42,6 +42,7 @@ namespace BELRADOR.BridgeServer
         {
             _settings = settings;
             _data = data;
+            _data.TradeHistoryItems = WithFills(data.TradeHistoryItems);
             Clients = new ManagerClients<IFreedomBridgeManagerCallback>();
 
             _exposureReport = ReadExposureReport(false);
@@ -89,7 +90,7 @@ namespace BELRADOR.BridgeServer
 
         public DateTime GetServerTime()
         {
-            return Read(() => DateTime.Now);
+            return Read(() => DateTime.UtcNow);
         }
 
         #endregion
@@ -125,7 +126,7 @@ namespace BELRADOR.BridgeServer
             lock (_lock)
             {
                 ExposureReport report = mt4UnboundOnly ? _unboundExposureReport : _exposureReport;
-                report.Items = items.ToArray();
+                report.Items = WithConnectionNames(items);
                 SendExposureReport(report);
             }
         }
@@ -148,7 +149,7 @@ namespace BELRADOR.BridgeServer
                     double exposure = item.BuySize - item.SellSize;
                     _reconciliationLog.Add(new ReconciliationLogItem
                     {
-                        DateTime = DateTime.Now,
+                        DateTime = DateTime.UtcNow,
                         Connection = item.ConnectionName,
                         Symbol = item.Symbol,
                         Side = exposure < 0 ? Sides.Sell : Sides.Buy,
@@ -608,6 +609,7 @@ namespace BELRADOR.BridgeServer
 
         private static Exception Refuse(string message)
         {
+            Console.WriteLine("Refused: {0}", message);
             return new FaultException<ServiceFaultInfo>(new ServiceFaultInfo(message), message);
         }
 
@@ -621,15 +623,35 @@ namespace BELRADOR.BridgeServer
             return new[] { item.Connection }.Concat(item.Items.Select(i => i.Connection));
         }
 
+        /// <summary>
+        /// A trade without LP fills carries an empty list of them, which the clients go through.
+        /// </summary>
+        private static TradeHistoryItem[] WithFills(IEnumerable<TradeHistoryItem> items)
+        {
+            var rows = (items ?? new TradeHistoryItem[0]).ToArray();
+            foreach (TradeHistoryItem item in rows)
+                item.Items = WithFills(item.Items);
+            return rows;
+        }
+
         private ExposureReport ReadExposureReport(bool mt4UnboundOnly)
         {
             ExposureReport report = _data.ExposureReports.FirstOrDefault(r => r.MT4UnboundOnly == mt4UnboundOnly) ?? new ExposureReport();
-            foreach (ExposureInfo item in report.Items)
-                item.ConnectionName = item.ConnectionName ?? string.Empty;
-
+            report.Items = WithConnectionNames(report.Items);
             report.MT4UnboundOnly = mt4UnboundOnly;
             report.Version = ++_exposureReportVersion;
             return report;
+        }
+
+        /// <summary>
+        /// A B-books row may leave its connection name out; the clients read it as empty.
+        /// </summary>
+        private static ExposureInfo[] WithConnectionNames(IEnumerable<ExposureInfo> items)
+        {
+            var rows = items.ToArray();
+            foreach (ExposureInfo item in rows)
+                item.ConnectionName = item.ConnectionName ?? string.Empty;
+            return rows;
         }
 
         /// <summary>
@@ -638,7 +660,7 @@ namespace BELRADOR.BridgeServer
         private void SendExposureReport(ExposureReport report)
         {
             report.Version = ++_exposureReportVersion;
-            report.LastUpdateDateTime = DateTime.Now;
+            report.LastUpdateDateTime = DateTime.UtcNow;
             var sent = new ExposureReport { Items = report.Items.ToArray(), LastUpdateDateTime = report.LastUpdateDateTime, MT4UnboundOnly = report.MT4UnboundOnly, Version = report.Version };
             Clients.Broadcast(c => c.ExposureReportUpdated(sent));
         }
@@ -679,7 +701,7 @@ namespace BELRADOR.BridgeServer
         /// </summary>
         private void RunAfterReply(Action work)
         {
-            ThreadPool.QueueUserWorkItem(state =>
+            new Thread(() =>
             {
                 Thread.Sleep(100);
                 lock (_lock)
@@ -693,7 +715,7 @@ namespace BELRADOR.BridgeServer
                         Console.WriteLine(ex);
                     }
                 }
-            });
+            }) { IsBackground = true }.Start();
         }
 
         private void Add<T>(ObjectList<T> list, T item, Action<IFreedomBridgeManagerCallback, T> added) where T : class
