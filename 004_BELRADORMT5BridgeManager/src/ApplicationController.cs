@@ -2896,6 +2896,7 @@ namespace BELRADOR.MT5Bridge.Manager
          tcpBinding.ReceiveTimeout = new TimeSpan(0, 10, 0); // 10 mins
          tcpBinding.MaxBufferSize = 1073741824; // 1gb = 1024 * 1024 * 1024
          tcpBinding.MaxReceivedMessageSize = 1073741824; // 1gb = 1024 * 1024 * 1024
+         tcpBinding.ReaderQuotas.MaxStringContentLength = 1073741824; // the exported configuration is one string
          tcpBinding.Security.Mode = SecurityMode.None;
          tcpBinding.Security.Transport.ClientCredentialType = TcpClientCredentialType.None;
 
