@@ -71,7 +71,13 @@ namespace BELRADOR.Tests.MT5Manager
         /// <summary>A field of MainForm's designer (a view, menu item or status label).</summary>
         public T Field<T>(string name)
         {
-            return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(MainForm);
+            return Field<T>(MainForm, name);
+        }
+
+        /// <summary>A private field of the object (a view's designer control, say).</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
         /// <summary>Selects the view's node in the tree, so it is shown and fills the Edit menu.</summary>
@@ -165,11 +171,20 @@ namespace BELRADOR.Tests.MT5Manager
             UiThread.Wait(deleting);
         }
 
-        /// <summary>Export to > XML... (or HTML...) into the file.</summary>
+        /// <summary>
+        /// Export to > XML... (or HTML...) into the file. An HTML report is then opened with the
+        /// system's browser; where none is registered (Mono without xdg-open) the view says so in
+        /// a message box, which is closed here.
+        /// </summary>
         public void Export(ViewBase view, string format, string path)
         {
             var exporting = ButtonMenu(view, "exportButton", format);
             UiThread.AnswerFileDialog(path);
+            WaitUntil(() => exporting.IsCompleted || Application.OpenForms.OfType<FreedomBridge.UI.Common.Forms.MessageBoxEx.MessageForm>().Any());
+            if (!exporting.IsCompleted)
+            {
+                UiThread.Click(UiThread.WaitForMessageBox(), DialogResult.OK);
+            }
             UiThread.Wait(exporting);
         }
 

@@ -1,0 +1,82 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BELRADOR.MT5Bridge.Manager;
+using BELRADOR.MT5Bridge.Manager.Views;
+using BELRADOR.Tests.Support;
+using Xunit;
+
+namespace BELRADOR.Tests.MT5Manager
+{
+    [Collection(MT5ManagerCollection.Name)]
+    public class ExposureAndTradeHistoryTests
+    {
+        private readonly MT5ManagerFixture _f;
+
+        public ExposureAndTradeHistoryTests(MT5ManagerFixture f)
+        {
+            _f = f;
+        }
+
+        [Fact]
+        public void ExposureTotalsDetailsAndHtmlExport()
+        {
+            var view = _f.ShowView<ExposureView>();
+            UiThread.Wait(_f.Command(view, "Refresh"));
+
+            // The sample data: EURUSD bought 2.5 on MT5 and 2 at LMAX; USDJPY 2 on MT5 only.
+            var totals = _f.Grid(view);
+            Assert.Equal("dgvTotals", totals.Name);
+            var eurusd = UiThread.Run(() => totals.Rows.Cast<DataGridViewRow>().Select(r => (ExposureTotalItem)r.DataBoundItem).Single(t => t.Symbol == "EURUSD"));
+            Assert.Equal(new[] { 2.5, 2, 0.5 }, new[] { eurusd.MTSize, eurusd.LPSize, eurusd.BSize });
+            Assert.Equal(2, UiThread.Run(() => _f.Controller.ExposureTotalItems.Single(t => t.Symbol == "USDJPY").BSize));
+
+            UiThread.Run(() => MT5ManagerFixture.Field<ToolStripMenuItem>(view, "btnDetails").PerformClick());
+            var details = _f.Grid(view);
+            Assert.Equal("dgvDetails", details.Name);
+            Assert.Equal(5, UiThread.Run(() => details.Rows.Count));
+
+            string file = MT5ManagerFixture.NewFile(".html");
+            _f.Export(view, "HTML...", file);
+            string html = File.ReadAllText(file);
+            Assert.Contains("Exposure Report Details", html);
+            Assert.Contains("<td>LMAX</td>", html);
+        }
+
+        [Fact]
+        public void TradeHistoryFiltersAndHtmlExport()
+        {
+            var view = _f.ShowView<TradeHistoryView>();
+            var connection = MT5ManagerFixture.Field<ToolStripComboBox>(view, "cbConnection");
+            var symbol = MT5ManagerFixture.Field<ToolStripComboBox>(view, "cbSymbol");
+            Func<string[]> orders = () => UiThread.Run(() => _f.Controller.TradeHistoryItems.Select(i => i.OrderId.ToString()).ToArray());
+
+            // The sample trades are of 2024-05-06: two at LMAX, one at Currenex, one B-book.
+            UiThread.Run(() =>
+            {
+                MT5ManagerFixture.Field<DateTimePicker>(view, "_startDateTimePicker").Value = new DateTime(2024, 5, 6);
+                MT5ManagerFixture.Field<DateTimePicker>(view, "_endDateTimePicker").Value = new DateTime(2024, 5, 7);
+                connection.Text = "LMAX";
+            });
+            UiThread.Wait(_f.Command(view, "Refresh"));
+            Assert.Equal(new[] { "500101", "500104" }, orders().OrderBy(o => o));
+            Assert.Contains("Currenex", UiThread.Run(() => connection.Items.Cast<string>().ToArray()));
+
+            UiThread.Run(() => { connection.Text = "All"; symbol.Text = "GBPUSD"; });
+            UiThread.Wait(_f.Command(view, "Refresh"));
+            Assert.Equal(new[] { "500102" }, orders());
+
+            UiThread.Run(() => { connection.Text = "B-Books"; symbol.Text = "All"; });
+            UiThread.Wait(_f.Command(view, "Refresh"));
+            Assert.Equal(new[] { "500103" }, orders());
+
+            string file = MT5ManagerFixture.NewFile(".html");
+            _f.Export(view, "HTML...", file);
+            string html = File.ReadAllText(file);
+            Assert.Contains("Trade History", html);
+            Assert.Contains("<td>500103</td>", html);
+            Assert.Contains("<td>B</td>", html);
+        }
+    }
+}
