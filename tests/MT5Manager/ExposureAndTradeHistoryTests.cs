@@ -52,11 +52,11 @@ namespace BELRADOR.Tests.MT5Manager
             var symbol = MT5ManagerFixture.Field<ToolStripComboBox>(view, "cbSymbol");
             Func<string[]> orders = () => UiThread.Run(() => _f.Controller.TradeHistoryItems.Select(i => i.OrderId.ToString()).ToArray());
 
-            // The sample trades are of 2024-05-06: two at LMAX, one at Currenex, one B-book.
+            // The sample trades are of today (UTC): two at LMAX, one at Currenex, one B-book.
             UiThread.Run(() =>
             {
-                MT5ManagerFixture.Field<DateTimePicker>(view, "_startDateTimePicker").Value = new DateTime(2024, 5, 6);
-                MT5ManagerFixture.Field<DateTimePicker>(view, "_endDateTimePicker").Value = new DateTime(2024, 5, 7);
+                MT5ManagerFixture.Field<DateTimePicker>(view, "_startDateTimePicker").Value = DateTime.UtcNow.Date;
+                MT5ManagerFixture.Field<DateTimePicker>(view, "_endDateTimePicker").Value = DateTime.UtcNow.Date.AddDays(1);
                 connection.Text = "LMAX";
             });
             UiThread.Wait(_f.Command(view, "Refresh"));

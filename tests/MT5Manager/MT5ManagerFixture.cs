@@ -180,12 +180,28 @@ namespace BELRADOR.Tests.MT5Manager
         {
             var exporting = ButtonMenu(view, "exportButton", format);
             UiThread.AnswerFileDialog(path);
-            WaitUntil(() => exporting.IsCompleted || Application.OpenForms.OfType<FreedomBridge.UI.Common.Forms.MessageBoxEx.MessageForm>().Any());
-            if (!exporting.IsCompleted)
+            WaitOrCloseMessage(exporting, UiThread.DefaultTimeout);
+        }
+
+        /// <summary>
+        /// Waits for the task; a message box shown meanwhile is closed and its text returned.
+        /// </summary>
+        public string WaitOrCloseMessage(Task task, TimeSpan timeout)
+        {
+            string text = null;
+            var end = DateTime.UtcNow + timeout;
+            while (!task.IsCompleted && DateTime.UtcNow < end)
             {
-                UiThread.Click(UiThread.WaitForMessageBox(), DialogResult.OK);
+                if (UiThread.Run(() => Application.OpenForms.OfType<FreedomBridge.UI.Common.Forms.MessageBoxEx.MessageForm>().Any()))
+                {
+                    var box = UiThread.WaitForMessageBox();
+                    text = UiThread.MessageText(box);
+                    UiThread.Click(box, DialogResult.OK);
+                }
+                Thread.Sleep(50);
             }
-            UiThread.Wait(exporting);
+            UiThread.Wait(task, TimeSpan.FromSeconds(1));
+            return text;
         }
 
         /// <summary>Import from > XML... of the file; returns the message that reports it.</summary>

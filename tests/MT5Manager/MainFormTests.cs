@@ -1,6 +1,9 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Threading.Timer;
 using BELRADOR.FixGateway.FixBridge.Common.Objects;
 using BELRADOR.MT5Bridge.Manager.Forms;
 using BELRADOR.Tests.Support;
@@ -38,9 +41,23 @@ namespace BELRADOR.Tests.MT5Manager
             UiThread.Run(() => _f.Controller.AddSymbol(new Symbol { Name = "CFG.LATER" }));
             _f.WaitUntil(() => HasSymbol("CFG.LATER"));
 
+            // Mono's duplex client can hand the reply of a ping made meanwhile to the import, which
+            // runs long (the stand-in calls back for each object it replaces): the ping timer
+            // waits until the import is over.
+            var pingTimer = MT5ManagerFixture.Field<Timer>(_f.Controller, "_pingTimer");
+            pingTimer.Change(Timeout.Infinite, Timeout.Infinite);
             var importing = _f.Click(_f.Field<ToolStripMenuItem>("importConfigMenuItem"));
             UiThread.AnswerFileDialog(file);
-            UiThread.Wait(importing);
+            // A call that fails ends only at the 2-minute operation timeout (Mono).
+            string error = _f.WaitOrCloseMessage(importing, TimeSpan.FromMinutes(3));
+            pingTimer.Change(5000, 5000);
+            if (error != null)
+            {
+                // Such a channel stops (Mono): a new session for the tests that follow.
+                UiThread.Wait(_f.Click(_f.Field<ToolStripMenuItem>("disconnectToolStripMenuItem")));
+                _f.Connect();
+            }
+            Assert.Null(error);
             _f.WaitUntil(() => !HasSymbol("CFG.LATER"));
             Assert.True(UiThread.Run(() => HasSymbol("CFG.KEPT")));
         }
