@@ -11,6 +11,7 @@ using BELRADOR.FixGateway.FixBridge.Common.Extensions;
 using BELRADOR.FixGateway.FixBridge.Common.Objects;
 using BELRADOR.MT5Bridge.Manager.Controls;
 using BELRADOR.MT5Bridge.Manager.Forms;
+using BELRADOR.FreedomBridge.UI.Common.Enums;
 using BELRADOR.MT5Bridge.Manager.Properties;
 
 namespace BELRADOR.MT5Bridge.Manager.Views

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BELRADOR.FixGateway.FixBridge.Common.Objects;
 using BELRADOR.MT5Bridge.Manager.Forms;
+using BELRADOR.FreedomBridge.UI.Common.Enums;
 using LPMonitoringSMTPSettings = BELRADOR.FreedomBridge.Common.Objects.LPMonitoringSMTPSettings;
 
 namespace BELRADOR.MT5Bridge.Manager.Views
