@@ -765,8 +765,10 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 			get
 			{
 				// Only direct children of the page are checked. A control nested inside a
-				// container on the page is not reached.
-				foreach (var c in tabCommon.Controls)
+				// container on the page is not reached. The loop reads a copy: Mono's
+				// ErrorProvider adds its icon to the page the first time it is asked about a
+				// control.
+				foreach (var c in tabCommon.Controls.Cast<Control>().ToList())
 				{
 					if (!string.IsNullOrEmpty(GetError((Control)c)))
 						return false;
@@ -779,7 +781,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 		{
 			get
 			{
-				foreach (var c in tabTrade.Controls)
+				foreach (var c in tabTrade.Controls.Cast<Control>().ToList())
 				{
 					if (!string.IsNullOrEmpty(this.GetError((Control)c)))
 						return false;
@@ -792,7 +794,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 		{
 			get
 			{
-				foreach (var c in tabPricing.Controls)
+				foreach (var c in tabPricing.Controls.Cast<Control>().ToList())
 				{
 					if (!string.IsNullOrEmpty(GetError((Control)c)))
 						return false;
@@ -805,7 +807,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 		{
 			get
 			{
-				foreach (var c in tabAdvanced.Controls)
+				foreach (var c in tabAdvanced.Controls.Cast<Control>().ToList())
 				{
 					if (!string.IsNullOrEmpty(GetError((Control)c)))
 						return false;
