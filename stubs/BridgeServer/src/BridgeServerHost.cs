@@ -51,8 +51,9 @@ namespace BELRADOR.BridgeServer
 
         public BridgeServerHost(BridgeServerSettings settings, BridgeServerData data)
         {
-            _freedomService = new FreedomBridgeManagerService(settings, data.Freedom ?? new FreedomData());
-            _mt5Service = new FixGatewayManagerService(settings, data.MT5 ?? new MT5Data());
+            XmlObjectReader.Fill(settings);
+            _freedomService = new FreedomBridgeManagerService(settings, XmlObjectReader.Fill(data.Freedom ?? new FreedomData()));
+            _mt5Service = new FixGatewayManagerService(settings, XmlObjectReader.Fill(data.MT5 ?? new MT5Data()));
         }
 
         public static string DefaultSettingsFile

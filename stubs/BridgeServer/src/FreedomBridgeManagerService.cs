@@ -623,7 +623,7 @@ namespace BELRADOR.BridgeServer
 
         private ExposureReport ReadExposureReport(bool mt4UnboundOnly)
         {
-            ExposureReport report = _data.ExposureReports.FirstOrDefault(r => r.MT4UnboundOnly == mt4UnboundOnly) ?? new ExposureReport();
+            ExposureReport report = _data.ExposureReports.FirstOrDefault(r => r.MT4UnboundOnly == mt4UnboundOnly) ?? XmlObjectReader.Fill(new ExposureReport());
             foreach (ExposureInfo item in report.Items)
                 item.ConnectionName = item.ConnectionName ?? string.Empty;
 

@@ -138,7 +138,7 @@ namespace BELRADOR.BridgeServer
         /// <summary>
         /// A list that the file leaves out is empty, never null.
         /// </summary>
-        private static T Fill<T>(T obj)
+        internal static T Fill<T>(T obj)
         {
             foreach (var property in obj.GetType().GetProperties().Where(p => p.CanWrite && p.PropertyType != typeof(string) && ItemType(p.PropertyType) != null))
             {
