@@ -636,7 +636,7 @@ namespace BELRADOR.BridgeServer
 
         private ExposureReport ReadExposureReport(bool mt4UnboundOnly)
         {
-            ExposureReport report = _data.ExposureReports.FirstOrDefault(r => r.MT4UnboundOnly == mt4UnboundOnly) ?? new ExposureReport();
+            ExposureReport report = _data.ExposureReports.FirstOrDefault(r => r.MT4UnboundOnly == mt4UnboundOnly) ?? XmlObjectReader.Fill(new ExposureReport());
             report.Items = WithConnectionNames(report.Items);
             report.MT4UnboundOnly = mt4UnboundOnly;
             report.Version = ++_exposureReportVersion;
