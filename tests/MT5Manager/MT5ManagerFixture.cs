@@ -259,6 +259,13 @@ namespace BELRADOR.Tests.MT5Manager
 
         public void Dispose()
         {
+            // Disconnected first: a connected form would report the stopped server as a lost
+            // connection in a message box during the next collection's tests.
+            UiThread.Run(() =>
+            {
+                Controller.Disconnect();
+                MainForm.Dispose();
+            });
             Server.Dispose();
         }
 

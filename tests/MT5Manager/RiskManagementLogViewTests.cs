@@ -18,7 +18,7 @@ namespace BELRADOR.Tests.MT5Manager
         }
 
         /// <summary>
-        /// The sample data's MT5 risk management log: three rows on 6 May 2024, each with its own
+        /// The sample data's MT5 risk management log: three rows of today, each with its own
         /// symbol, action and rule.
         /// </summary>
         [Fact]
@@ -30,8 +30,8 @@ namespace BELRADOR.Tests.MT5Manager
             var ruleName = FixLogViewTests.Field<ToolStripComboBox>(view, "cbRuleName");
             UiThread.Run(() =>
             {
-                FixLogViewTests.Field<DateTimePicker>(view, "_startDateTimePicker").Value = new DateTime(2024, 5, 6);
-                FixLogViewTests.Field<DateTimePicker>(view, "_endDateTimePicker").Value = new DateTime(2024, 5, 7);
+                FixLogViewTests.Field<DateTimePicker>(view, "_startDateTimePicker").Value = DateTime.Today;
+                FixLogViewTests.Field<DateTimePicker>(view, "_endDateTimePicker").Value = DateTime.Today.AddDays(1);
             });
 
             Assert.Equal(3, Refresh(view));

@@ -220,6 +220,7 @@ namespace BELRADOR.MT5Bridge.Manager.Views
             // 
             // tbMessage
             // 
+            this.tbMessage.TextBox.MinimumSize = new System.Drawing.Size(120, 0);
             this.tbMessage.Name = "tbMessage";
             this.tbMessage.Size = new System.Drawing.Size(120, 25);
             // 

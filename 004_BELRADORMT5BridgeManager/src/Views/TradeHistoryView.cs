@@ -459,6 +459,8 @@ namespace BELRADOR.MT5Bridge.Manager.Views
             // 
             // tbTicket
             // 
+            // Mono sizes a tool strip text box by its text box, which has no width of its own.
+            this.tbTicket.TextBox.MinimumSize = new System.Drawing.Size(60, 0);
             this.tbTicket.Name = "tbTicket";
             this.tbTicket.Size = new System.Drawing.Size(60, 25);
             this.tbTicket.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbTicket_KeyPress);

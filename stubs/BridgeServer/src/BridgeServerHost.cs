@@ -147,6 +147,7 @@ namespace BELRADOR.BridgeServer
             binding.ReceiveTimeout = new TimeSpan(0, 10, 0);
             binding.MaxBufferSize = 1024 * 1024 * 1024;
             binding.MaxReceivedMessageSize = 1024 * 1024 * 1024;
+            binding.ReaderQuotas.MaxStringContentLength = 1024 * 1024 * 1024;
             binding.Security.Mode = SecurityMode.None;
             binding.Security.Transport.ClientCredentialType = TcpClientCredentialType.None;
 
