@@ -237,6 +237,15 @@ namespace BELRADOR.MT5Bridge.Manager {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to {0} connections imported: {1} added, {2} updated..
+        /// </summary>
+        internal static string ConnectionsImportedMessage {
+            get {
+                return ResourceManager.GetString("ConnectionsImportedMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Connect.
         /// </summary>
         internal static string ConnectTitle {

@@ -350,7 +350,7 @@ namespace BELRADOR.MT5Bridge.Manager.Views
                 }
             }
 
-            MessageBoxEx.Show(this, string.Format(Strings.AggregatorsImportedMessage, added + updated, added, updated),
+            MessageBoxEx.Show(this, string.Format(Strings.ConnectionsImportedMessage, added + updated, added, updated),
                 Strings.ImportTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
