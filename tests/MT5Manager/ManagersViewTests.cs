@@ -41,11 +41,15 @@ namespace BELRADOR.Tests.MT5Manager
             _f.Edit<ManagerEditForm>(view, "Edit...", form => UiThread.Find<CheckBox>(form, "chkAdmin").Checked = true);
             _f.WaitUntil(() => Find("mgr.a").Rights == ManagerAccessRights.Admin);
 
+            // A server update may move the grid's selection, so each command selects its row again.
+            _f.Select<Manager>(view, m => m.UserName == "mgr.a");
             UiThread.Wait(_f.Command(view, "Enabled"));
             _f.WaitUntil(() => !Find("mgr.a").IsEnabled);
+            _f.Select<Manager>(view, m => m.UserName == "mgr.a");
             UiThread.Wait(_f.Command(view, "Enabled"));
             _f.WaitUntil(() => Find("mgr.a").IsEnabled);
 
+            _f.Select<Manager>(view, m => m.UserName == "mgr.a");
             _f.Edit<ChangePasswordForm>(view, "Change Password...", form =>
             {
                 MT5ManagerFixture.Box(form, "tbPassword").Text = "second";
