@@ -15,6 +15,7 @@
 // thread's message loop is thrown by the next Run or Wait.
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Threading.Tasks;
@@ -31,6 +32,15 @@ namespace BELRADOR.Tests.Support
 
         static UiThread()
         {
+            // Mono's file dialog opens in the folder it last showed (~/.mono/mwf_config), or on its
+            // Desktop when that folder is gone; from there its listing thread calls the dialog
+            // before it has a handle, and the dialog hangs. The test run's dialogs open here.
+            var config = typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig");
+            if (config != null)
+            {
+                config.GetMethod("SetValue", BindingFlags.Static | BindingFlags.Public).Invoke(null, new object[] { "FileDialog", "LastFolder", AppDomain.CurrentDomain.BaseDirectory });
+            }
+
             Control invoker = null;
             Exception error = null;
             var started = new ManualResetEventSlim();
