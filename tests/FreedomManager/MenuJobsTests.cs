@@ -55,6 +55,11 @@ namespace BELRADOR.Tests.FreedomManager
             Assert.True(orders.Skip(1).All(o => o.Status == ImportOrderStatus.Ignored));
             Assert.Equal(ImportOrderStatus.Imported.DisplayName(), UiThread.Run(() => grid.Rows[0].Cells["statusColumn"].FormattedValue));
 
+            // Imported again, the first order is no longer open on the server: its status is Error.
+            UiThread.Click(form, "btnImport");
+            WaitUntil(() => UiThread.Find<Button>(form, "btnImport").Enabled);
+            Assert.Equal("Error", UiThread.Run(() => grid.Rows[0].Cells["statusColumn"].FormattedValue));
+
             UiThread.Click(form, DialogResult.Cancel);
             UiThread.Wait(importing);
         }

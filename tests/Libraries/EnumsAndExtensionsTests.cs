@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using BELRADOR.FreedomBridge.Common.Enums;
 using BELRADOR.FreedomBridge.Common.Extensions;
 using Xunit;
@@ -14,6 +15,17 @@ namespace BELRADOR.Tests.Libraries
         {
             Assert.Equal("Send to LP", BbooksControlActionType.SendToLP.DisplayName());
             Assert.Equal("Stop Loss", MT5Extensions.DisplayName(MT5.Enums.OrdersControlType.StopLoss));
+        }
+
+        [Fact]
+        public void EveryMemberOfEachLibrarysEnumsHasItsDisplayName()
+        {
+            var members = typeof(Command).Assembly.GetTypes().Concat(typeof(MT5.Enums.OrdersControlType).Assembly.GetTypes())
+                .Where(t => t.IsEnum && t.IsPublic).SelectMany(t => Enum.GetValues(t).Cast<Enum>());
+            foreach (Enum member in members)
+            {
+                Assert.False(string.IsNullOrEmpty(member.DisplayName()), member.GetType().Name + "." + member);
+            }
         }
 
         [Fact]

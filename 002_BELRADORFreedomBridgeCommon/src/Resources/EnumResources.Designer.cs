@@ -381,6 +381,15 @@ namespace BELRADOR.FreedomBridge.Common.Resources {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Error.
+        /// </summary>
+        public static string ImportOrderStatus_Error {
+            get {
+                return ResourceManager.GetString("ImportOrderStatus_Error", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Ignored.
         /// </summary>
         public static string ImportOrderStatus_Ignored {
