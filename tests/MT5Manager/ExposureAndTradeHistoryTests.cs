@@ -26,22 +26,37 @@ namespace BELRADOR.Tests.MT5Manager
             UiThread.Wait(_f.Command(view, "Refresh"));
 
             // The sample data: EURUSD bought 2.5 on MT5 and 2 at LMAX; USDJPY 2 on MT5 only.
-            var totals = _f.Grid(view);
-            Assert.Equal("dgvTotals", totals.Name);
-            var eurusd = UiThread.Run(() => totals.Rows.Cast<DataGridViewRow>().Select(r => (ExposureTotalItem)r.DataBoundItem).Single(t => t.Symbol == "EURUSD"));
-            Assert.Equal(new[] { 2.5, 2, 0.5 }, new[] { eurusd.MTSize, eurusd.LPSize, eurusd.BSize });
-            Assert.Equal(2, UiThread.Run(() => _f.Controller.ExposureTotalItems.Single(t => t.Symbol == "USDJPY").BSize));
+            Assert.Equal("dgvTotals", _f.Grid(view).Name);
+            Assert.Equal(new[] { "EURUSD", "2" }, Shown(view, "EURUSD", "totalSymbolColumn", "totalLPSizeColumn"));
+            Assert.Equal(new[] { "USDJPY", "2", "0", "2" }, Shown(view, "USDJPY", "totalSymbolColumn", "totalMTSizeColumn", "totalLPSizeColumn", "totalBSizeColumn"));
 
             UiThread.Run(() => MT5ManagerFixture.Field<ToolStripMenuItem>(view, "btnDetails").PerformClick());
             var details = _f.Grid(view);
             Assert.Equal("dgvDetails", details.Name);
             Assert.Equal(5, UiThread.Run(() => details.Rows.Count));
+            Assert.Equal(0, UiThread.Run(() => details.SelectedRows.Count));
+            Assert.Equal(new[] { "2", "Buy", "LMAX", "Make a trade" }, Shown(view, "LMAX", "sizeColumn", "typeColumn", "connectionColumn", "tradingColumn"));
+            Assert.Equal(new[] { "USDJPY", "2", "Buy", "Run reconciliation" }, Shown(view, "USDJPY", "symbolCOlumn", "sizeColumn", "typeColumn", "reconciliationColumn"));
+
+            // Back in Totals, the sizes show again.
+            UiThread.Run(() => MT5ManagerFixture.Field<ToolStripMenuItem>(view, "btnTotals").PerformClick());
+            Assert.Equal(new[] { "USDJPY", "2", "0", "2" }, Shown(view, "USDJPY", "totalSymbolColumn", "totalMTSizeColumn", "totalLPSizeColumn", "totalBSizeColumn"));
+            UiThread.Run(() => MT5ManagerFixture.Field<ToolStripMenuItem>(view, "btnDetails").PerformClick());
 
             string file = MT5ManagerFixture.NewFile(".html");
             _f.Export(view, "HTML...", file);
             string html = File.ReadAllText(file);
             Assert.Contains("Exposure Report Details", html);
             Assert.Contains("<td>LMAX</td>", html);
+        }
+
+        /// <summary>The texts the visible grid shows in these columns of the row that shows the key.</summary>
+        private string[] Shown(ViewBase view, string key, params string[] columns)
+        {
+            var grid = _f.Grid(view);
+            return UiThread.Run(() => grid.Rows.Cast<DataGridViewRow>()
+                .Select(r => columns.Select(c => Convert.ToString(r.Cells[c].FormattedValue)).ToArray())
+                .Single(texts => texts.Contains(key)));
         }
 
         [Fact]

@@ -92,11 +92,11 @@ namespace BELRADOR.MT5Bridge.Manager.Views
 
         protected override void OnDataGridViewChanged()
         {
-            base.OnDataGridViewChanged();
             if (DataGridView != null)
             {
                 DataGridView.SelectionChanged += this.DataGridView_SelectionChanged;
             }
+            base.OnDataGridViewChanged();
         }
 
         /// <summary>
@@ -183,16 +183,19 @@ namespace BELRADOR.MT5Bridge.Manager.Views
         private void SwitchViewMode(ViewMode mode)
         {
             _viewMode = mode;
+            // The other mode's grid lets go of the shared BindingSource before its list is swapped.
+            DataGridView = null;
             if (_viewMode == ViewMode.Totals)
             {
                 btnTotals.Checked = true;
                 btnDetails.Checked = false;
                 dgvTotals.Visible = true;
                 dgvDetails.Visible = false;
-                // Assigning DataGridView before the data source moves the selection handler to
-                // this grid before binding.
-                DataGridView = dgvTotals;
+                // The list is set before DataGridView, so the grid binds to this mode's items (Mono's
+                // grid maps its columns only when bound); the selection handler moves to this grid
+                // before the base binds it.
                 TotalsDataSource = ApplicationController.Instance.ExposureTotalItems;
+                DataGridView = dgvTotals;
             }
             else
             {
@@ -200,9 +203,10 @@ namespace BELRADOR.MT5Bridge.Manager.Views
                 btnDetails.Checked = true;
                 dgvTotals.Visible = false;
                 dgvDetails.Visible = true;
-                DataGridView = dgvDetails;
                 DetailsDataSource = ApplicationController.Instance.ExposureItems;
+                DataGridView = dgvDetails;
             }
+            ResizeGridColumns();
             // The drop-down caption always shows the name of the mode that is checked.
             btnMode.Text = btnTotals.Checked ? btnTotals.Text : btnDetails.Text;
         }
