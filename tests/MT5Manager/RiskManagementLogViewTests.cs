@@ -35,6 +35,9 @@ namespace BELRADOR.Tests.MT5Manager
             });
 
             Assert.Equal(3, Refresh(view));
+            // The item types and actions read 001's texts, as the Action filter lists them.
+            Assert.Equal(new[] { "BBooks Control: Sent To LP", "Orders Control: Blocked", "Orders Control: Slippage Applied" },
+                UiThread.Run(() => _f.Grid(view).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["itemTypeColumn"].FormattedValue + ": " + r.Cells["actionColumn"].FormattedValue).OrderBy(t => t).ToArray()));
             Assert.Contains("GBPUSD", UiThread.Run(() => symbol.Items.Cast<object>().Select(i => i.ToString()).ToList()));
             Assert.Contains("Max order size", UiThread.Run(() => ruleName.Items.Cast<object>().Select(i => i.ToString()).ToList()));
 

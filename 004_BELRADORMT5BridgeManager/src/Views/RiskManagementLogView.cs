@@ -125,9 +125,18 @@ namespace BELRADOR.MT5Bridge.Manager.Views
 
         private void dataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            // Enum values are shown by their display names.
+            // Enum values are shown by their display names; the rows are 002's items, whose action
+            // and item type are shown by 001's enums of the same numbers, as the Action filter lists them.
             if (e.RowIndex >= 0 && e.Value is Enum)
             {
+                if (e.ColumnIndex == actionColumn.Index)
+                {
+                    e.Value = (RiskManagementLogActionType)(int)e.Value;
+                }
+                else if (e.ColumnIndex == itemTypeColumn.Index)
+                {
+                    e.Value = (RiskManagementLogItemType)(int)e.Value;
+                }
                 e.Value = ((Enum)e.Value).DisplayName();
             }
         }
