@@ -16,6 +16,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Threading.Tasks;
@@ -32,6 +33,15 @@ namespace BELRADOR.Tests.Support
 
         static UiThread()
         {
+            // Under Mono the finalizer thread frees a Font that nothing holds (libgdiplus) unsafely
+            // while the UI thread draws: now and then that corrupts the heap, the test host crashes
+            // and, its crash handler deadlocked, never ends. From here until the test domain
+            // unloads, the finalizer thread waits in the gate's finalizer and frees nothing.
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => FinalizerGate.Open.Set();
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => FinalizerGate.Open.Set();
+            FinalizerGate.Create();
+            GC.Collect();
+
             // Mono's file dialog opens in the folder it last showed (~/.mono/mwf_config), or on its
             // Desktop when that folder is gone; from there its listing thread calls the dialog
             // before it has a handle, and the dialog hangs. The test run's dialogs open here.
@@ -238,6 +248,23 @@ namespace BELRADOR.Tests.Support
                     form.DialogResult = DialogResult.Cancel;
                 }
             }).Wait(DefaultTimeout);
+        }
+
+        /// <summary>An object whose finalizer holds the finalizer thread until Open is set.</summary>
+        private sealed class FinalizerGate
+        {
+            public static readonly ManualResetEvent Open = new ManualResetEvent(false);
+
+            ~FinalizerGate()
+            {
+                Open.WaitOne();
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public static void Create()
+            {
+                new FinalizerGate();
+            }
         }
 
         private static void ThrowUnhandled()
