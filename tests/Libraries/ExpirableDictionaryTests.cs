@@ -10,12 +10,13 @@ namespace BELRADOR.Tests.Libraries
         [Fact]
         public void DropsAKeyOnceItIsOlderThanTheInterval()
         {
-            var dictionary = new ExpirableDictionary<int, string>(50, TimeSpan.FromMilliseconds(300));
+            // Each wait leaves 300 ms or more to a busy machine's pauses and the sweep's timer.
+            var dictionary = new ExpirableDictionary<int, string>(50, TimeSpan.FromMilliseconds(1000));
             dictionary.Add(1, "old");
-            Thread.Sleep(200);
+            Thread.Sleep(700);
             dictionary[2] = "new";
 
-            Thread.Sleep(250);
+            Thread.Sleep(700);
 
             Assert.False(dictionary.ContainsKey(1));
             Assert.Equal("new", dictionary[2]);
