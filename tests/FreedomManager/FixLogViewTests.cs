@@ -22,9 +22,9 @@ namespace BELRADOR.Tests.FreedomManager
         public void MessageTextDatesAndExceptionsNarrowTheLog()
         {
             var view = _fixture.Select<FixLogView>();
-            var day = DateTime.UtcNow.Date;
+            var day = _fixture.SampleDay;
 
-            // The server's log of today: four FIX messages and one exception.
+            // The server's log of the sample day: four FIX messages and one exception.
             Assert.Equal(4, Load(view, day, day.AddDays(1), "", false).Length);
             Assert.Equal(5, Load(view, day, day.AddDays(1), "", true).Length);
 

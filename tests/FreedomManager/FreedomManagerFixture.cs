@@ -51,6 +51,12 @@ namespace BELRADOR.Tests.FreedomManager
 
         public BridgeServerHost Server { get; private set; }
 
+        /// <summary>
+        /// The UTC day the stand-in gave its sample rows that hold only a time: the day it read
+        /// them, which a run across midnight no longer calls today.
+        /// </summary>
+        public DateTime SampleDay { get; private set; }
+
         public MainForm MainForm { get; private set; }
 
         /// <summary>The server as the user types it: "localhost:port".</summary>
@@ -64,6 +70,7 @@ namespace BELRADOR.Tests.FreedomManager
         {
             // The files beside the test assembly: xunit runs a shadow copy of it, without them.
             string folder = Path.GetDirectoryName(new Uri(typeof(BridgeServerHost).Assembly.CodeBase).LocalPath);
+            SampleDay = DateTime.UtcNow.Date;
             Server = new BridgeServerHost(Path.Combine(folder, "BridgeServer.settings.xml"), Path.Combine(folder, "BridgeServer.data.xml"));
             Server.Start(BridgeServerHost.GetFreePort(), 0);
         }

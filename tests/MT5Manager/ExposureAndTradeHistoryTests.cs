@@ -67,11 +67,11 @@ namespace BELRADOR.Tests.MT5Manager
             var symbol = MT5ManagerFixture.Field<ToolStripComboBox>(view, "cbSymbol");
             Func<string[]> orders = () => UiThread.Run(() => _f.Controller.TradeHistoryItems.Select(i => i.OrderId.ToString()).ToArray());
 
-            // The sample trades are of today (UTC): two at LMAX, one at Currenex, one B-book.
+            // The sample trades are of the sample day: two at LMAX, one at Currenex, one B-book.
             UiThread.Run(() =>
             {
-                MT5ManagerFixture.Field<DateTimePicker>(view, "_startDateTimePicker").Value = DateTime.UtcNow.Date;
-                MT5ManagerFixture.Field<DateTimePicker>(view, "_endDateTimePicker").Value = DateTime.UtcNow.Date.AddDays(1);
+                MT5ManagerFixture.Field<DateTimePicker>(view, "_startDateTimePicker").Value = _f.SampleDay;
+                MT5ManagerFixture.Field<DateTimePicker>(view, "_endDateTimePicker").Value = _f.SampleDay.AddDays(1);
                 connection.Text = "LMAX";
             });
             UiThread.Wait(_f.Command(view, "Refresh"));

@@ -18,7 +18,7 @@ namespace BELRADOR.Tests.MT5Manager
         }
 
         /// <summary>
-        /// The sample data's MT5 FIX log: two LMAX messages and one Currenex exception, today.
+        /// The sample data's MT5 FIX log: two LMAX messages and one Currenex exception, of the sample day.
         /// </summary>
         [Fact]
         public void FiltersNarrowTheRows()
@@ -26,8 +26,8 @@ namespace BELRADOR.Tests.MT5Manager
             var view = _f.ShowView<FixLogView>();
             UiThread.Run(() =>
             {
-                Field<DateTimePicker>(view, "_startDateTimePicker").Value = DateTime.Today;
-                Field<DateTimePicker>(view, "_endDateTimePicker").Value = DateTime.Today.AddDays(1);
+                Field<DateTimePicker>(view, "_startDateTimePicker").Value = _f.SampleDay;
+                Field<DateTimePicker>(view, "_endDateTimePicker").Value = _f.SampleDay.AddDays(1);
             });
 
             Assert.Equal(2, Refresh(view));

@@ -46,6 +46,7 @@ namespace BELRADOR.Tests.MT5Manager
         {
             // The sample files: user admin/admin, the built-in manager manager/manager, and the
             // MT5 rows (exposure, trade history, MT5 symbols).
+            SampleDay = DateTime.UtcNow.Date;
             Server = NewServer();
             Server.Start(0, BridgeServerHost.GetFreePort());
             Address = "localhost:" + Server.MT5Port;
@@ -57,6 +58,12 @@ namespace BELRADOR.Tests.MT5Manager
         }
 
         public BridgeServerHost Server { get; private set; }
+
+        /// <summary>
+        /// The UTC day the stand-in gave its sample rows that hold only a time: the day it read
+        /// them, which a run across midnight no longer calls today.
+        /// </summary>
+        public DateTime SampleDay { get; private set; }
 
         /// <summary>"localhost:port" of the stand-in's MT5 service.</summary>
         public string Address { get; private set; }

@@ -18,7 +18,7 @@ namespace BELRADOR.Tests.MT5Manager
         }
 
         /// <summary>
-        /// The sample data's MT5 risk management log: three rows of today, each with its own
+        /// The sample data's MT5 risk management log: three rows of the sample day, each with its own
         /// symbol, action and rule.
         /// </summary>
         [Fact]
@@ -30,8 +30,8 @@ namespace BELRADOR.Tests.MT5Manager
             var ruleName = FixLogViewTests.Field<ToolStripComboBox>(view, "cbRuleName");
             UiThread.Run(() =>
             {
-                FixLogViewTests.Field<DateTimePicker>(view, "_startDateTimePicker").Value = DateTime.Today;
-                FixLogViewTests.Field<DateTimePicker>(view, "_endDateTimePicker").Value = DateTime.Today.AddDays(1);
+                FixLogViewTests.Field<DateTimePicker>(view, "_startDateTimePicker").Value = _f.SampleDay;
+                FixLogViewTests.Field<DateTimePicker>(view, "_endDateTimePicker").Value = _f.SampleDay.AddDays(1);
             });
 
             Assert.Equal(3, Refresh(view));
