@@ -106,7 +106,7 @@ namespace BELRADOR.FreedomBridge.Common
                     _tcpClient.NoDelay = true;
                     // Dns.GetHostAddresses resolves the name on each attempt, so an address change
                     // is picked up on reconnect.
-                    _tcpClient.BeginConnect(Dns.GetHostAddresses(_hostName), _port, ConnectCallback, null);
+                    _tcpClient.BeginConnect(Dns.GetHostAddresses(_hostName), _port, ConnectCallback, _tcpClient);
                 }
             }
             catch(Exception)
@@ -197,17 +197,29 @@ namespace BELRADOR.FreedomBridge.Common
         /// </summary>
         private void ConnectCallback(IAsyncResult result)
         {
+            var client = (TcpClient)result.AsyncState;
             try
             {
-                _tcpClient.EndConnect(result);
-                var stream = _tcpClient.GetStream();
-                var buffer = new byte[_tcpClient.ReceiveBufferSize];
-                stream.BeginRead(buffer, 0, buffer.Length, ReadCallback, buffer);
+                client.EndConnect(result);
+                lock (_lock)
+                {
+                    if (client != _tcpClient)
+                    {
+                        client.Close();
+                        return;
+                    }
+                    var stream = client.GetStream();
+                    var buffer = new byte[client.ReceiveBufferSize];
+                    stream.BeginRead(buffer, 0, buffer.Length, ReadCallback, buffer);
+                }
                 IsConnected = true;
             }
             catch (Exception)
             {
-                DisconnectInternal();
+                if (client == _tcpClient)
+                    DisconnectInternal();
+                else
+                    client.Close();
             }
         }
 
