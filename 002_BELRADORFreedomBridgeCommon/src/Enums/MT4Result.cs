@@ -18,7 +18,7 @@ namespace BELRADOR.FreedomBridge.Common.Enums
         RET_MALFUNCTION = 9,
         RET_GENERATE_KEY = 10,
         RET_SECURITY_SESSION = 11,
-        RET_PUBLIC_KEY_MISSING = 12,
+        RET_PUBLIC_KEY_MISSING = 66,
         RET_ACCOUNT_DISABLED = 64,
         RET_BAD_ACCOUNT_INFO = 65,
         RET_TRADE_TIMEOUT = 128,
