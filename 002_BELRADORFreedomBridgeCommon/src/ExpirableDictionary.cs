@@ -39,11 +39,11 @@ namespace BELRADOR.FreedomBridge.Common
         }
 
         /// <summary>
-        /// Reads skip the lock; only writes and the expiry sweep hold it.
+        /// Reads, writes and the expiry sweep all hold the lock.
         /// </summary>
         public new TValue this[TKey key]
         {
-            get { return base[key]; }
+            get { lock (locker) { return base[key]; } }
             set
             {
                 lock (locker)
