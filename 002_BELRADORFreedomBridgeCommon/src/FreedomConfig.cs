@@ -112,7 +112,16 @@ namespace BELRADOR.FreedomBridge.Common
         {
             lock(_lock)
             {
-                Load();
+                try
+                {
+                    Load();
+                }
+                catch
+                {
+                    // The file may still be locked or half written; keep the previous settings
+                    // and wait for the next change event.
+                    return;
+                }
                 Changed(this, EventArgs.Empty);
             }
         }
