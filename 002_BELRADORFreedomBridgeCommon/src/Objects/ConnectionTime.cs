@@ -89,7 +89,8 @@ namespace BELRADOR.FreedomBridge.Common.Objects
             // For example, 09:00–09:59:59 and 10:00–11:00 intersect, since 10:00 <= 09:59:59 + 1s.
             return this.Day == other.Day && 
                    ( ( other.FromTime >= this.FromTime && other.FromTime <= this.ToTime + TimeSpan.FromSeconds( 1 ) ) ||
-                     ( other.ToTime + TimeSpan.FromSeconds( 1 ) >= this.FromTime && other.ToTime + TimeSpan.FromSeconds( 1 ) <= this.ToTime + TimeSpan.FromSeconds( 1 ) ) );
+                     ( other.ToTime + TimeSpan.FromSeconds( 1 ) >= this.FromTime && other.ToTime + TimeSpan.FromSeconds( 1 ) <= this.ToTime + TimeSpan.FromSeconds( 1 ) ) ||
+                     ( other.FromTime <= this.FromTime && other.ToTime >= this.ToTime ) );
         }
 
         public void Aggregate( ConnectionTime other )
