@@ -64,6 +64,20 @@ namespace BELRADOR.Tests.FreedomManager
         }
 
         [Fact]
+        public void BbooksControlRuleAboveTheValueFieldsMaximumOpensForEditing()
+        {
+            UiThread.Run(() => Controller.AddBbooksControlRule(new BbooksControlRule { Name = "Big exposure", GroupFilter = "*", SymbolFilter = "*", Value = 1000000, Action = BbooksControlActionType.Block }));
+            WaitUntil(() => Controller.BbooksControlRules.Any(r => r.Name == "Big exposure"));
+
+            ClickRow(_fixture.Select<BbooksControlView>(), "Big exposure");
+            var editing = _fixture.Click("editMenuItem");
+            var form = UiThread.WaitForForm<BbooksControlEditForm>();
+            Assert.Equal("Big exposure", UiThread.Run(() => UiThread.Find<TextBox>(form, "tbName").Text));
+            UiThread.Click(form, DialogResult.Cancel);
+            UiThread.Wait(editing);
+        }
+
+        [Fact]
         public void OrdersControl()
         {
             UiThread.Run(() => Controller.AddOrdersControlProfile(new OrdersControlProfile { Name = "Slow" }));

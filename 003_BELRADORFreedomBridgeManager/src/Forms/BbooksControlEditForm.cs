@@ -162,7 +162,7 @@ namespace BELRADOR.FreedomBridge.Manager.Forms
             cbSymbols.Text = Rule.SymbolFilter;
             // The rule keeps a double, while the control holds a decimal with two places and a
             // maximum of 999999.
-            nudValue.Value = Convert.ToDecimal(Rule.Value);
+            nudValue.Value = Math.Min(nudValue.Maximum, Math.Max(nudValue.Minimum, Convert.ToDecimal(Rule.Value)));
             cbAction.SelectedValue = Rule.Action;
             tbZipCodes.Text = Rule.ZipCodeFilter;
             chkEnabled.Checked = Rule.IsEnabled;
@@ -284,7 +284,7 @@ namespace BELRADOR.FreedomBridge.Manager.Forms
 
             // The connection is required only while it is shown for RouteTo, so a hidden selection
             // never blocks validation.
-            if (cbConnection.Visible && Rule.Type != BbooksControlRuleType.TradingDisabledTimePeriod)
+            if (Rule.Action == BbooksControlActionType.RouteTo && Rule.Type != BbooksControlRuleType.TradingDisabledTimePeriod)
             {
                 RegisterRequiredControl(cbConnection);
             }
