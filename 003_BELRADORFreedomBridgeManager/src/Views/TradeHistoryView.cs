@@ -260,20 +260,23 @@ namespace BELRADOR.FreedomBridge.Manager.Views
                 sb.AppendFormat("<td>{0}</td>", item.ExecutionTime.HasValue ? item.ExecutionTime.Value.TotalMilliseconds.ToString() : "");
                 sb.AppendLine("</tr>");
 
-                foreach (TradeHistoryItem childItem in item.Items)
+                if (item.Items != null)
                 {
-                    sb.Append("<tr>");
-                    sb.AppendFormat("<td>{0}</td>", childItem.Ticket);
-                    sb.AppendFormat("<td>{0}</td>", childItem.FromTicket);
-                    sb.AppendFormat("<td>{0}</td>", childItem.DateTime);
-                    sb.AppendFormat("<td>{0}</td>", childItem.Type.ToString());
-                    sb.AppendFormat("<td>{0}</td>", childItem.Size.ToString("N2"));
-                    sb.AppendFormat("<td>{0}</td>", childItem.Symbol);
-                    sb.AppendFormat("<td>{0}</td>", childItem.PriceString);
-                    sb.AppendFormat("<td>{0}</td>", childItem.Status.ToString());
-                    sb.AppendFormat("<td>{0}</td>", childItem.Connection);
-                    sb.AppendFormat("<td>{0}</td>", childItem.ExecutionTime.HasValue ? childItem.ExecutionTime.Value.TotalMilliseconds.ToString() : "");
-                    sb.AppendLine("</tr>");
+                    foreach (TradeHistoryItem childItem in item.Items)
+                    {
+                        sb.Append("<tr>");
+                        sb.AppendFormat("<td>{0}</td>", childItem.Ticket);
+                        sb.AppendFormat("<td>{0}</td>", childItem.FromTicket);
+                        sb.AppendFormat("<td>{0}</td>", childItem.DateTime);
+                        sb.AppendFormat("<td>{0}</td>", childItem.Type.ToString());
+                        sb.AppendFormat("<td>{0}</td>", childItem.Size.ToString("N2"));
+                        sb.AppendFormat("<td>{0}</td>", childItem.Symbol);
+                        sb.AppendFormat("<td>{0}</td>", childItem.PriceString);
+                        sb.AppendFormat("<td>{0}</td>", childItem.Status.ToString());
+                        sb.AppendFormat("<td>{0}</td>", childItem.Connection);
+                        sb.AppendFormat("<td>{0}</td>", childItem.ExecutionTime.HasValue ? childItem.ExecutionTime.Value.TotalMilliseconds.ToString() : "");
+                        sb.AppendLine("</tr>");
+                    }
                 }
             }
             sb.AppendLine("</table>");
