@@ -142,9 +142,9 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 		private void OnConnectionChanged()
 		{
 			connectionBindingSource.DataSource = Model;
-			symbolsBindingSource.DataSource = ToSymbolRows(Model.Symbols);
-			customTagsBindingSource.DataSource = ToCustomTagRows(Model.CustomTags);
-			timeBindingSource.DataSource = ToSessionTimeRows(Model.Times);
+			symbolsBindingSource.DataSource = ToSymbolRows(Model == null ? null : Model.Symbols);
+			customTagsBindingSource.DataSource = ToCustomTagRows(Model == null ? null : Model.CustomTags);
+			timeBindingSource.DataSource = ToSessionTimeRows(Model == null ? null : Model.Times);
 		}
 
 		#endregion
@@ -422,7 +422,10 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 								Multiplier = s.Multiplier,
 								Code = s.Code,
 								SymbolId = s.SymbolId,
-								SecurityType = s.SecurityType
+								SecurityType = s.SecurityType,
+								FoK = s.FoK,
+								IoC = s.IoC,
+								Return = s.Return
 							});
 							symbolsBindingSource.MoveLast();
 						}
