@@ -174,7 +174,8 @@ namespace BELRADOR.FixGateway.FixBridge.Common.Objects
         {
             return Day == other.Day && 
                 ((other.FromTime >= FromTime && other.FromTime <= ToTime + TimeSpan.FromSeconds(1)) ||
-                (other.ToTime + TimeSpan.FromSeconds(1) >= FromTime && other.ToTime + TimeSpan.FromSeconds(1) <=  ToTime + TimeSpan.FromSeconds(1)));
+                (other.ToTime + TimeSpan.FromSeconds(1) >= FromTime && other.ToTime + TimeSpan.FromSeconds(1) <=  ToTime + TimeSpan.FromSeconds(1)) ||
+                (other.FromTime <= FromTime && other.ToTime >= ToTime));
         }
 
         /// <summary>
