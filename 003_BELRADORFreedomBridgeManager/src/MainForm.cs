@@ -732,8 +732,8 @@ namespace BELRADOR.FreedomBridge.Manager
     /// <summary>
     /// Both fields start with empty delegates, so they can be invoked without a null check.
     /// </summary>
-    public EventHandler Disconnected = new EventHandler(delegate(object param0, EventArgs param1) { });
-    public EventHandler<ConnectedEventArgs> Connected = new EventHandler<ConnectedEventArgs>(delegate(object param0, ConnectedEventArgs param1) { });
+    public EventHandler Disconnected = new EventHandler(delegate(object sender, EventArgs e) { });
+    public EventHandler<ConnectedEventArgs> Connected = new EventHandler<ConnectedEventArgs>(delegate(object sender, ConnectedEventArgs e) { });
 
     #endregion
   }

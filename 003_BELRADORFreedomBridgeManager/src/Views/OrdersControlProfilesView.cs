@@ -225,22 +225,22 @@ namespace BELRADOR.FreedomBridge.Manager.Views
                     // untouched.
                     profile.DelayValue = int.Parse(reader.Value, CultureInfo.InvariantCulture);
                     MoveToAttribute(reader, "DelayType");
-                    string[] res1 = reader.Value.Split(',');
+                    string[] delayTypes = reader.Value.Split(',');
                     // Blank entries are skipped, so an empty attribute leaves the flags at their
                     // default. An unknown name makes Enum.Parse throw.
-                    res1.Where(t => !String.IsNullOrWhiteSpace(t)).ToList().ForEach(t => profile.DelayType |= (OrdersControlType)Enum.Parse(typeof(OrdersControlType), t.Trim()));
+                    delayTypes.Where(t => !String.IsNullOrWhiteSpace(t)).ToList().ForEach(t => profile.DelayType |= (OrdersControlType)Enum.Parse(typeof(OrdersControlType), t.Trim()));
                     MoveToAttribute(reader, "DelayAction");
-                    string[] res2 = reader.Value.Split(',');
-                    res2.Where(a => !String.IsNullOrWhiteSpace(a)).ToList().ForEach(a => profile.DelayAction |= (ActionType)Enum.Parse(typeof(ActionType), a.Trim()));
+                    string[] delayActions = reader.Value.Split(',');
+                    delayActions.Where(a => !String.IsNullOrWhiteSpace(a)).ToList().ForEach(a => profile.DelayAction |= (ActionType)Enum.Parse(typeof(ActionType), a.Trim()));
                     
                     MoveToAttribute(reader, "SlipValue");
                     profile.SlipValue = int.Parse(reader.Value, CultureInfo.InvariantCulture);
                     MoveToAttribute(reader, "SlipType");
-                    string[] res3 = reader.Value.Split(',');
-                    res3.Where(t => !String.IsNullOrWhiteSpace(t)).ToList().ForEach(t => profile.SlipType |= (OrdersControlType)Enum.Parse(typeof(OrdersControlType), t.Trim()));
+                    string[] slipTypes = reader.Value.Split(',');
+                    slipTypes.Where(t => !String.IsNullOrWhiteSpace(t)).ToList().ForEach(t => profile.SlipType |= (OrdersControlType)Enum.Parse(typeof(OrdersControlType), t.Trim()));
                     MoveToAttribute(reader, "SlipAction");
-                    string[] res4 = reader.Value.Split(',');
-                    res4.Where(a => !String.IsNullOrWhiteSpace(a)).ToList().ForEach(a => profile.SlipAction |= (ActionType)Enum.Parse(typeof(ActionType), a.Trim()));
+                    string[] slipActions = reader.Value.Split(',');
+                    slipActions.Where(a => !String.IsNullOrWhiteSpace(a)).ToList().ForEach(a => profile.SlipAction |= (ActionType)Enum.Parse(typeof(ActionType), a.Trim()));
 
                     MoveToAttribute(reader, "Enabled");
                     profile.IsEnabled = bool.Parse(reader.Value);
