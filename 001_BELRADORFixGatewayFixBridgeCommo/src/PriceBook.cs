@@ -23,8 +23,8 @@ namespace BELRADOR.FixGateway.FixBridge.Common
 
         public override string ToString()
         {
-            StringBuilder idea = new StringBuilder();
-            idea.AppendLine(Symbol);
+            StringBuilder sb = new StringBuilder();
+            sb.AppendLine(Symbol);
             // TopLevel is null for a null or empty Levels array, which skips both loops and leaves
             // only the symbol line.
             if (TopLevel != null)
@@ -33,14 +33,14 @@ namespace BELRADOR.FixGateway.FixBridge.Common
                 // the spread sits in the middle of the text.
                 for (int i = Levels.Length - 1; i >= 0; i--)
                 {
-                    idea.AppendLine(String.Format("{0}\t{1}", Levels[i].AskSize, Levels[i].Ask));
+                    sb.AppendLine(String.Format("{0}\t{1}", Levels[i].AskSize, Levels[i].Ask));
                 }
                 for (int i = 0; i < Levels.Length; i++)
                 {
-                    idea.AppendLine(String.Format("{0}\t{1}", Levels[i].BidSize, Levels[i].Bid));
+                    sb.AppendLine(String.Format("{0}\t{1}", Levels[i].BidSize, Levels[i].Bid));
                 }
             }
-            return idea.ToString();
+            return sb.ToString();
         }
 
         public PriceBook()

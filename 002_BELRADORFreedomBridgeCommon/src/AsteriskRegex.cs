@@ -24,15 +24,15 @@ namespace BELRADOR.FreedomBridge.Common
                 var actualp = p.Replace("*", ".*").Trim();
                 if (!String.IsNullOrEmpty(actualp))
                 {
-                    var include = false;
+                    var exclude = false;
                     if (actualp.StartsWith("!"))
                     {
-                        include = true;
+                        exclude = true;
                         actualp = actualp.TrimStart(new char[] { '!' });
                     }
                     // Anchored and case-insensitive, so the whole input must match.
                     var match = Regex.IsMatch(input, "^" + actualp + "$", RegexOptions.IgnoreCase);
-                    if (include && match)
+                    if (exclude && match)
                         return false;
                     result |= match;
                 }

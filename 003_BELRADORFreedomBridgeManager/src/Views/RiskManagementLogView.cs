@@ -165,66 +165,66 @@ namespace BELRADOR.FreedomBridge.Manager.Views
 
 		protected override string GetHtmlReport()
 		{
-			var csvContents = new StringBuilder();
+			var sb = new StringBuilder();
 
-			csvContents.AppendLine("<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Transitional//EN\" \"http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd\">");
-			csvContents.AppendLine("<html xmlns='http://www.w3.org/1999/xhtml'>");
-			csvContents.AppendLine("<head><title>FreedomBridge Risk Management Log</title><meta content='text/html; charset=utf-8' http-equiv='Content-Type'/></head>");
-			csvContents.AppendLine("<body>");
-			csvContents.AppendLine("<p align='center' style='font-family:Verdana; font-size:20px'>Risk Management Log</p>");
+			sb.AppendLine("<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Transitional//EN\" \"http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd\">");
+			sb.AppendLine("<html xmlns='http://www.w3.org/1999/xhtml'>");
+			sb.AppendLine("<head><title>FreedomBridge Risk Management Log</title><meta content='text/html; charset=utf-8' http-equiv='Content-Type'/></head>");
+			sb.AppendLine("<body>");
+			sb.AppendLine("<p align='center' style='font-family:Verdana; font-size:20px'>Risk Management Log</p>");
 
-			csvContents.AppendFormat("<p>Period: {0} - {1}</p>", _appliedStartDateTime.ToString(), _appliedEndDateTime.ToString());
+			sb.AppendFormat("<p>Period: {0} - {1}</p>", _appliedStartDateTime.ToString(), _appliedEndDateTime.ToString());
 			// The applied text can still be All, so it is excluded here as well as when it is
 			// blank.
 			if (!string.IsNullOrWhiteSpace(this._appliedSymbol) && this._appliedSymbol != Strings.AllString)
 			{
-				csvContents.AppendFormat("<p>Symbol: {0}</p>", this._appliedSymbol);
+				sb.AppendFormat("<p>Symbol: {0}</p>", this._appliedSymbol);
 			}
 			if (this._appliedAction.HasValue)
 			{
-				csvContents.AppendFormat("<p>Action: {0}</p>", this._appliedAction);
+				sb.AppendFormat("<p>Action: {0}</p>", this._appliedAction);
 			}
 			if (!string.IsNullOrWhiteSpace(this._appliedRuleName) && this._appliedRuleName != Strings.AllString)
 			{
 				// Angle brackets in the rule name are escaped so they cannot change the page
 				// markup.
-				csvContents.AppendFormat("<p>Rule name: {0}</p>", this._appliedRuleName.Replace(">", "&gt;").Replace("<", "&lt;"));
+				sb.AppendFormat("<p>Rule name: {0}</p>", this._appliedRuleName.Replace(">", "&gt;").Replace("<", "&lt;"));
 			}
 
-			csvContents.AppendLine("<table width='100%' border='1' bordercolor='black' cellspacing='0' cellpadding='4' style='font-family:Verdana; font-size:11px'>");
-			csvContents.AppendLine("<tr style='background-color:lightgray;font-weight:bold'>");
-			csvContents.AppendLine("<td>DateTime</td>");
-			csvContents.AppendLine("<td>Subsystem</td>");
-			csvContents.AppendLine("<td>Type</td>");
-			csvContents.AppendLine("<td>Symbol</td>");
-			csvContents.AppendLine("<td>Size</td>");
-			csvContents.AppendLine("<td>Rule name</td>");
-			csvContents.AppendLine("<td>Action</td>");
-			csvContents.AppendLine("<td>Value</td>");
-			csvContents.AppendLine("</tr>");
+			sb.AppendLine("<table width='100%' border='1' bordercolor='black' cellspacing='0' cellpadding='4' style='font-family:Verdana; font-size:11px'>");
+			sb.AppendLine("<tr style='background-color:lightgray;font-weight:bold'>");
+			sb.AppendLine("<td>DateTime</td>");
+			sb.AppendLine("<td>Subsystem</td>");
+			sb.AppendLine("<td>Type</td>");
+			sb.AppendLine("<td>Symbol</td>");
+			sb.AppendLine("<td>Size</td>");
+			sb.AppendLine("<td>Rule name</td>");
+			sb.AppendLine("<td>Action</td>");
+			sb.AppendLine("<td>Value</td>");
+			sb.AppendLine("</tr>");
 
 			// Exports the same controller list the grid is bound to.
 			foreach (RiskManagementLogItem item in ApplicationController.Instance.RiskManagementLogItems)
 			{
-				csvContents.AppendLine("<tr>");
-				csvContents.AppendFormat("<td>{0}</td>", item.DateTime);
-				csvContents.AppendFormat("<td>{0}</td>", item.ItemType.DisplayName());
-				csvContents.AppendFormat("<td>{0}</td>", item.Side);
-				csvContents.AppendFormat("<td>{0}</td>", item.Symbol);
-				csvContents.AppendFormat("<td>{0}</td>", item.Size.ToString("N2"));
-				csvContents.AppendFormat("<td>{0}</td>", item.RuleName);
-				csvContents.AppendFormat("<td>{0}</td>", item.Action.DisplayName());
+				sb.AppendLine("<tr>");
+				sb.AppendFormat("<td>{0}</td>", item.DateTime);
+				sb.AppendFormat("<td>{0}</td>", item.ItemType.DisplayName());
+				sb.AppendFormat("<td>{0}</td>", item.Side);
+				sb.AppendFormat("<td>{0}</td>", item.Symbol);
+				sb.AppendFormat("<td>{0}</td>", item.Size.ToString("N2"));
+				sb.AppendFormat("<td>{0}</td>", item.RuleName);
+				sb.AppendFormat("<td>{0}</td>", item.Action.DisplayName());
 				// Value uses N2 only for Order items and default formatting otherwise, matching
 				// the grid's CellFormatting.
-				csvContents.AppendFormat("<td>{0}</td>", item.Value.ToString(item.ItemType == RiskManagementLogItemType.Order ? "N2" : ""));
-				csvContents.AppendLine("</tr>");
+				sb.AppendFormat("<td>{0}</td>", item.Value.ToString(item.ItemType == RiskManagementLogItemType.Order ? "N2" : ""));
+				sb.AppendLine("</tr>");
 			}
 
-			csvContents.AppendLine("</table>");
-			csvContents.AppendLine("</body>");
-			csvContents.AppendLine("</html>");
+			sb.AppendLine("</table>");
+			sb.AppendLine("</body>");
+			sb.AppendLine("</html>");
 
-			return csvContents.ToString();
+			return sb.ToString();
 		}
 
 		/// <summary>

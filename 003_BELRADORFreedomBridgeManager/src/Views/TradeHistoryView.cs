@@ -132,12 +132,12 @@ namespace BELRADOR.FreedomBridge.Manager.Views
             // Choosing the B-books entry sends an empty connection name and sets the final flag
             // instead, so the controller gets the choice as a flag rather than as a connection
             // name.
-            var fb = cbConnection.Text == bbooks;
+            var isBBook = cbConnection.Text == bbooks;
             ApplicationController.Instance.LoadTradeHistory(refreshLimit, ticket,
-                fb ? string.Empty : cbConnection.Text == Strings.AllString ? string.Empty : cbConnection.Text,
+                isBBook ? string.Empty : cbConnection.Text == Strings.AllString ? string.Empty : cbConnection.Text,
                 startDateTime, endDateTime,
                 cbSymbol.Text == Strings.AllString ? string.Empty : cbSymbol.Text,
-                (TradeHistoryStatus?)cbStatus.ComboBox.SelectedValue, fb);
+                (TradeHistoryStatus?)cbStatus.ComboBox.SelectedValue, isBBook);
 
             cbConnection.Items.Clear();
             cbConnection.Items.AddRange(ApplicationController.Instance.TradeHistoryFilterConnectionList.ToArray());

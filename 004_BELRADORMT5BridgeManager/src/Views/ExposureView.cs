@@ -271,7 +271,7 @@ namespace BELRADOR.MT5Bridge.Manager.Views
             {
                 // Auto-resizing is paused while cells are replaced and then restored to its
                 // earlier setting.
-                bool autoResign = AutoResizeGridColumns;
+                bool autoResize = AutoResizeGridColumns;
                 AutoResizeGridColumns = false;
                 foreach (DataGridViewRow row in dgvDetails.Rows)
                 {
@@ -290,7 +290,7 @@ namespace BELRADOR.MT5Bridge.Manager.Views
                         }
                     }
                 }
-                AutoResizeGridColumns = autoResign;
+                AutoResizeGridColumns = autoResize;
             }
         }
 
