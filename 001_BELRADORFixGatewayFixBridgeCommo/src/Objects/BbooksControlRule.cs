@@ -95,19 +95,19 @@ namespace BELRADOR.FixGateway.FixBridge.Common.Objects
 
             // The cast throws InvalidCastException when obj is not a BbooksControlRule. The base
             // fields have already been copied by then.
-            BbooksControlRule overlay = (BbooksControlRule)obj;
+            BbooksControlRule rule = (BbooksControlRule)obj;
 
             // Every field is a string, number, enum or nullable, so plain assignment leaves
             // nothing shared with the source that it could change.
-            Name = overlay.Name;
-            SymbolFilter = overlay.SymbolFilter;
-            AccountFilter = overlay.AccountFilter;
-            GroupFilter = overlay.GroupFilter;
-            Type = overlay.Type;
-            Value = overlay.Value;
-            Action = overlay.Action;
-            AggregatorId = overlay.AggregatorId;
-            ZipCodeFilter = overlay.ZipCodeFilter;
+            Name = rule.Name;
+            SymbolFilter = rule.SymbolFilter;
+            AccountFilter = rule.AccountFilter;
+            GroupFilter = rule.GroupFilter;
+            Type = rule.Type;
+            Value = rule.Value;
+            Action = rule.Action;
+            AggregatorId = rule.AggregatorId;
+            ZipCodeFilter = rule.ZipCodeFilter;
         }
 
         /// <summary>

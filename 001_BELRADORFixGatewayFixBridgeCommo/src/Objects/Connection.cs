@@ -122,14 +122,14 @@ namespace BELRADOR.FixGateway.FixBridge.Common.Objects
 			base.CopyFrom(obj);
 			// Base fields are copied before this cast. Passing another ObjectBase subclass throws
 			// InvalidCastException with the base part already overwritten.
-			var msg = (Connection)obj;
-			Name = msg.Name;
-			IgnorePricesMissing = msg.IgnorePricesMissing;
+			var connection = (Connection)obj;
+			Name = connection.Name;
+			IgnorePricesMissing = connection.IgnorePricesMissing;
 			// Each session is copied with new Session(...), so the copy shares no session instance
 			// with the source. The setter then stamps the copy's Type.
-			MainSession = msg.MainSession != null ? new Session(msg.MainSession) : null;
-			TradingSession = msg.TradingSession != null ? new Session(msg.TradingSession) : null;
-			State = msg.State;
+			MainSession = connection.MainSession != null ? new Session(connection.MainSession) : null;
+			TradingSession = connection.TradingSession != null ? new Session(connection.TradingSession) : null;
+			State = connection.State;
 		}
 
 		/// <summary>

@@ -48,9 +48,9 @@ namespace BELRADOR.FixGateway.FixBridge.Common.Objects
 			base.CopyFrom(obj);
 			// The base fields are already copied when this cast runs. Passing another ObjectBase
 			// subclass throws InvalidCastException with the base part already overwritten.
-			var msg = (LPMonitoringItem)obj;
-			ConnectionId = msg.ConnectionId;
-			MailList = msg.MailList;
+			var item = (LPMonitoringItem)obj;
+			ConnectionId = item.ConnectionId;
+			MailList = item.MailList;
 		}
 
 		/// <summary>

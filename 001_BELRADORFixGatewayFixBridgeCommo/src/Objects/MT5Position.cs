@@ -61,12 +61,12 @@ namespace BELRADOR.FixGateway.FixBridge.Common.Objects
 			base.CopyFrom(obj);
 			// Base fields are copied before this cast. Passing another ObjectBase subclass throws
 			// InvalidCastException with the base part already overwritten.
-			var msg = (MT5Position)obj;
-			Side = msg.Side;
-			Size = msg.Size;
-			Symbol = msg.Symbol;
-			Type = msg.Type;
-			Account = msg.Account;
+			var position = (MT5Position)obj;
+			Side = position.Side;
+			Size = position.Size;
+			Symbol = position.Symbol;
+			Type = position.Type;
+			Account = position.Account;
 		}
 
 		/// <summary>

@@ -198,14 +198,14 @@ namespace BELRADOR.FixGateway.FixBridge.Common.Objects
             base.CopyFrom(obj);
             // Base fields are copied before this cast. Passing another ObjectBase subclass throws
             // InvalidCastException with the base part already overwritten.
-            var msg = (OrdersControlProfile)obj;
-            Name = msg.Name;
-            DelayValue = msg.DelayValue;
-            DelayType = msg.DelayType;
-            DelayCommand = msg.DelayCommand;
-            SlippageValue = msg.SlippageValue;
-            SlippageType = msg.SlippageType;
-            SlippageCommand = msg.SlippageCommand;
+            var profile = (OrdersControlProfile)obj;
+            Name = profile.Name;
+            DelayValue = profile.DelayValue;
+            DelayType = profile.DelayType;
+            DelayCommand = profile.DelayCommand;
+            SlippageValue = profile.SlippageValue;
+            SlippageType = profile.SlippageType;
+            SlippageCommand = profile.SlippageCommand;
         }
 
         /// <summary>

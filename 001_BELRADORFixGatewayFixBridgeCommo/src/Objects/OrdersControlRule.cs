@@ -71,13 +71,13 @@ namespace BELRADOR.FixGateway.FixBridge.Common.Objects
 			base.CopyFrom(obj);
 			// Base fields are copied before this cast. Passing another ObjectBase subclass throws
 			// InvalidCastException with the base part already overwritten.
-			var msg = (OrdersControlRule)obj;
-			Name = msg.Name;
-			AccountFilter = msg.AccountFilter;
-			GroupFilter = msg.GroupFilter;
-			SymbolFilter = msg.SymbolFilter;
-			ZipCodeFilter = msg.ZipCodeFilter;
-			ProfileId = msg.ProfileId;
+			var rule = (OrdersControlRule)obj;
+			Name = rule.Name;
+			AccountFilter = rule.AccountFilter;
+			GroupFilter = rule.GroupFilter;
+			SymbolFilter = rule.SymbolFilter;
+			ZipCodeFilter = rule.ZipCodeFilter;
+			ProfileId = rule.ProfileId;
 		}
 
 		/// <summary>
