@@ -177,8 +177,8 @@ namespace BELRADOR.FreedomBridge.Manager.Forms
         {
             if (ex is FaultException<ServiceFaultInfo>)
             {
-                FaultException<ServiceFaultInfo> ex2 = (FaultException<ServiceFaultInfo>)ex;
-                BELRADOR.FreedomBridge.UI.Common.Forms.MessageBoxEx.Show(this, ex2.Detail.Message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                FaultException<ServiceFaultInfo> fault = (FaultException<ServiceFaultInfo>)ex;
+                BELRADOR.FreedomBridge.UI.Common.Forms.MessageBoxEx.Show(this, fault.Detail.Message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             else if (ex is CommunicationException)
             {

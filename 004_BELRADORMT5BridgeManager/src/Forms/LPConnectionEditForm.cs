@@ -80,14 +80,14 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 
 			//----- Pricing
 
-			var m = new List<ComboBoxItem<PricingMethod>>();
+			var pricingMethods = new List<ComboBoxItem<PricingMethod>>();
 			foreach (PricingMethod e in Enum.GetValues(typeof(PricingMethod)))
 			{
-				m.Add(new ComboBoxItem<PricingMethod>() { Value = e, Description = e.DisplayName() });
+				pricingMethods.Add(new ComboBoxItem<PricingMethod>() { Value = e, Description = e.DisplayName() });
 			}
 			cbMethod.ValueMember = "Value";
 			cbMethod.DisplayMember = "Description";
-			cbMethod.DataSource = m;
+			cbMethod.DataSource = pricingMethods;
 
 			#region Validation
 

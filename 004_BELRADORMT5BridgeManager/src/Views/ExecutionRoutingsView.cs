@@ -181,8 +181,8 @@ namespace BELRADOR.MT5Bridge.Manager.Views
                 
                 // A null AggregatorId matches no aggregator, so an empty connection is written.
                 // The connection goes by name because import looks it up by name.
-                var con = ApplicationController.Instance.AllAggregators.FirstOrDefault(a => a.Id == routing.AggregatorId);
-                writer.WriteAttributeString("Connection", con != null ? con.Name : string.Empty);
+                var aggregator = ApplicationController.Instance.AllAggregators.FirstOrDefault(a => a.Id == routing.AggregatorId);
+                writer.WriteAttributeString("Connection", aggregator != null ? aggregator.Name : string.Empty);
                 
                 writer.WriteAttributeString("Name", routing.Name);
                 writer.WriteAttributeString("LPExecution", routing.LPExecution.ToString());
@@ -230,11 +230,11 @@ namespace BELRADOR.MT5Bridge.Manager.Views
                         // what export writes for a missing one.
                         if (!string.IsNullOrWhiteSpace(reader.Value))
                         {
-                            var con = ApplicationController.Instance.AllAggregators.FirstOrDefault(a => a.Name == reader.Value);
-                            if (con == null)
+                            var aggregator = ApplicationController.Instance.AllAggregators.FirstOrDefault(a => a.Name == reader.Value);
+                            if (aggregator == null)
                                 throw new ApplicationException(string.Format(Strings.InvalidConnectionName, reader.Value));
 
-                            routing.AggregatorId = con.Id;
+                            routing.AggregatorId = aggregator.Id;
                         }
                         else
                         {

@@ -264,21 +264,21 @@ namespace BELRADOR.MT5Bridge.Manager.Views
             // replaced, so both bounds are checked before indexing.
             if (DataSource != null && DataSource.Count > e.RowIndex && e.RowIndex >= 0)
             {
-                var l = DataSource[e.RowIndex];
+                var item = DataSource[e.RowIndex];
                 // Prices are formatted with each row's own PriceFormat, so rows for different
                 // symbols can show different precision.
-                if (e.ColumnIndex == priceColumn.Index && l.Price != null)
+                if (e.ColumnIndex == priceColumn.Index && item.Price != null)
                 {
-                    e.Value = l.Price.Value.ToString(l.PriceFormat);
+                    e.Value = item.Price.Value.ToString(item.PriceFormat);
                 }
 
-                if (e.ColumnIndex == lpPriceColumn.Index && l.LPPrice != null)
+                if (e.ColumnIndex == lpPriceColumn.Index && item.LPPrice != null)
                 {
-                    e.Value = l.LPPrice.Value.ToString(l.PriceFormat);
+                    e.Value = item.LPPrice.Value.ToString(item.PriceFormat);
                 }
 
                 // An empty connection is shown as "B", the same marker the HTML report uses.
-                if (e.ColumnIndex == connectionColumn.Index && string.IsNullOrEmpty(l.Connection))
+                if (e.ColumnIndex == connectionColumn.Index && string.IsNullOrEmpty(item.Connection))
                 {
                     e.Value = "B";
                 }
