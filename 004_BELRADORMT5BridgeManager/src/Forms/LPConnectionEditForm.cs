@@ -408,7 +408,6 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 				IDataObject data = Clipboard.GetDataObject();
 				if (data.GetDataPresent(typeof(List<SymbolRow>)))
 				{
-					var value = data.GetData(typeof(List<SymbolRow>));
 					var list = data.GetData(typeof(List<SymbolRow>)) as List<SymbolRow>;
 					if (list != null)
 					{
@@ -773,7 +772,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 				// control.
 				foreach (var c in tabCommon.Controls.Cast<Control>().ToList())
 				{
-					if (!string.IsNullOrEmpty(GetError((Control)c)))
+					if (!string.IsNullOrEmpty(GetError(c)))
 						return false;
 				}
 				return true;
@@ -786,7 +785,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 			{
 				foreach (var c in tabTrade.Controls.Cast<Control>().ToList())
 				{
-					if (!string.IsNullOrEmpty(this.GetError((Control)c)))
+					if (!string.IsNullOrEmpty(this.GetError(c)))
 						return false;
 				}
 				return true;
@@ -799,7 +798,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 			{
 				foreach (var c in tabPricing.Controls.Cast<Control>().ToList())
 				{
-					if (!string.IsNullOrEmpty(GetError((Control)c)))
+					if (!string.IsNullOrEmpty(GetError(c)))
 						return false;
 				}
 				return true;
@@ -812,7 +811,7 @@ namespace BELRADOR.MT5Bridge.Manager.Forms
 			{
 				foreach (var c in tabAdvanced.Controls.Cast<Control>().ToList())
 				{
-					if (!string.IsNullOrEmpty(GetError((Control)c)))
+					if (!string.IsNullOrEmpty(GetError(c)))
 						return false;
 				}
 				return true;

@@ -43,8 +43,6 @@ namespace BELRADOR.MT5Bridge.Manager.Views
 
             this.DataGridView = this.dataGridView;
 
-            var unused = base.ContextMenuStrip;
-            
             // The grid is bound to the controller's list, so DataSource casts it back to
             // IList<Manager>.
             this.DataSource = ApplicationController.Instance.Managers;

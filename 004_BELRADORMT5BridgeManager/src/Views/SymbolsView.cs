@@ -26,7 +26,6 @@ namespace BELRADOR.MT5Bridge.Manager.Views
             _toolBarSeparator = new ToolStripSeparator();
 
             // Setup _btnImportSymbols
-            var resources = new ComponentResourceManager(typeof(SymbolsView));
             _btnImportSymbols.DisplayStyle = ToolStripItemDisplayStyle.Text;
             _btnImportSymbols.Name = "btnImportSymbols";
             _btnImportSymbols.Size = new System.Drawing.Size(151, 22);

@@ -280,7 +280,7 @@ namespace BELRADOR.MT5Bridge.Manager.Views
             {
                 var size = TextRenderer.MeasureText(comboBox.ComboBox.GetItemText(item), comboBox.Font);
 
-                int itemWidth = (int)size.Width + 16;
+                int itemWidth = size.Width + 16;
                 width = itemWidth > width ? itemWidth : width;
             }
 

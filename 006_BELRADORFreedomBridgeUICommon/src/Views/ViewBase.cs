@@ -495,7 +495,7 @@ namespace BELRADOR.FreedomBridge.UI.Common.Views
             {
                 var size = TextRenderer.MeasureText(comboBox.ComboBox.GetItemText(item), comboBox.Font);
 
-                int itemWidth = (int)size.Width + 16;
+                int itemWidth = size.Width + 16;
                 width = itemWidth > width ? itemWidth : width;
             }
 
